@@ -1,0 +1,12 @@
+using Realms;
+
+namespace Ixrerex.DataSource
+{
+    /// <summary>
+    /// With no primary key, units with equal names are still stored separately.
+    /// </summary>
+    public sealed class CityTercUnitRealm : RealmObject
+    {
+        public string Name { get; set; }
+    }
+}
