@@ -53,14 +53,34 @@ namespace Ixrerex.DataSource
             // they send.
             var httpHandler = new HttpLoggingHandler();
 
-            var httpClientStatic = new HttpClient(httpHandler) { BaseAddress = new Uri($"https://s-mobile.static-news.example/mobile/mobile_ixrerex"), Timeout = new TimeSpan(0, 0, TimeoutInSec) }; ;
-            _apiStatic = RestService.For<IApi>(httpClientStatic);
+            var httpClientStatic = new HttpClient(httpHandler) { BaseAddress = ApiUri("https://s-mobile.static-news.example/mobile/mobile_ixrerex"), Timeout = new TimeSpan(0, 0, TimeoutInSec) }; ;
+            _apiStatic = RestService.For<IApi>(httpClientStatic, RefitSettings);
 
-            var httpClientMobileArticle = new HttpClient(httpHandler) { BaseAddress = new Uri($"https://mobile.news-api.example/ixrerex/v1"), Timeout = new TimeSpan(0, 0, TimeoutInSec) }; ;
-            _apiMobileArticle = RestService.For<IApi>(httpClientMobileArticle);
+            var httpClientMobileArticle = new HttpClient(httpHandler) { BaseAddress = ApiUri("https://mobile.news-api.example/ixrerex/v1"), Timeout = new TimeSpan(0, 0, TimeoutInSec) }; ;
+            _apiMobileArticle = RestService.For<IApi>(httpClientMobileArticle, RefitSettings);
 
-            var httpClientArticle = new HttpClient(httpHandler) { BaseAddress = new Uri($"https://article.news-api.example/article/v2"), Timeout = new TimeSpan(0, 0, TimeoutInSec) }; ;
-            _apiArticle = RestService.For<IApi>(httpClientArticle);
+            var httpClientArticle = new HttpClient(httpHandler) { BaseAddress = ApiUri("https://article.news-api.example/article/v2"), Timeout = new TimeSpan(0, 0, TimeoutInSec) }; ;
+            _apiArticle = RestService.For<IApi>(httpClientArticle, RefitSettings);
+        }
+
+        /// <summary>
+        /// Json.NET reads the fields of the answers (pagination, refs) that Refit's default serializer skips.
+        /// </summary>
+        private static readonly RefitSettings RefitSettings = new RefitSettings(new NewtonsoftJsonContentSerializer());
+
+        /// <summary>
+        /// When IXREREX_API_URL is set (e.g. http://127.0.0.1:5080), the address keeps its path and takes
+        /// that scheme, host and port.
+        /// </summary>
+        private static Uri ApiUri(string url)
+        {
+            var apiUrl = Environment.GetEnvironmentVariable("IXREREX_API_URL");
+            if (string.IsNullOrEmpty(apiUrl))
+            {
+                return new Uri(url);
+            }
+            var host = new Uri(apiUrl);
+            return new UriBuilder(url) { Scheme = host.Scheme, Host = host.Host, Port = host.Port }.Uri;
         }
     }
 }

@@ -21,15 +21,15 @@ namespace Ixrerex.DataSource
         {
             var cookieContainer = new CookieContainer();
             // Secure limits the cookie to https requests on that domain.
-            var ppSessId = new Cookie("pp_sess", identifier, "/", "sso.news-api.example") { Secure = true };
+            var url = ApiUri("https://sso.news-api.example");
+            var ppSessId = new Cookie("pp_sess", identifier, "/", url.Host) { Secure = true };
             var httpHandler = new HttpLoggingHandler();
             httpHandler.CookieContainer = cookieContainer;
 
-            var url = new Uri($"https://sso.news-api.example/rodo.js");
             var httpClient = new HttpClient(httpHandler) { BaseAddress = url, Timeout = new TimeSpan(0, 0, TimeoutInSec) };
             cookieContainer.Add(url, ppSessId);
 
-            return RestService.For<IApi>(httpClient);
+            return RestService.For<IApi>(httpClient, RefitSettings);
         }
     }
 }

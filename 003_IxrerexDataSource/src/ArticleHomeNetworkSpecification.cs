@@ -1,6 +1,3 @@
-using Ixrerex.Helpers;
-using Ixrerex.Http;
-using Ixrerex.Responses;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

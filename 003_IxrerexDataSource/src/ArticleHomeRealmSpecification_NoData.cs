@@ -1,4 +1,3 @@
-using Ixrerex.Responses;
 using Realms;
 using System.Threading.Tasks;
 

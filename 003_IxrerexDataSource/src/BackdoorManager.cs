@@ -1,5 +1,4 @@
 using Ixrerex.DataSource;
-using Ixrerex.Domain;
 
 
 namespace Ixrerex.DataSource

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Ixrerex.Domain;
 
 namespace Ixrerex.DataSource
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ixrerex.Domain;
 
 namespace Ixrerex.DataSource
 {
@@ -160,7 +159,7 @@ namespace Ixrerex.DataSource
             DIProvider.Register<ArticleHomeMixSpecification>(DIProvider.ComponentName.ArticleMixSpecification);
             DIProvider.Register<ArticleHomeNetworkRepository>(DIProvider.ComponentName.ArticleHomeRemoteRepository);
             DIProvider.Register<ArticleHomeNetworkSpecification>(DIProvider.ComponentName.ArticleHomeRemoteSpecification);
-            DIProvider.Register<ArticleBrowseNetworkRepository>(DIProvider.ComponentName.ArticleBrowseRemoteRepository);
+            DIProvider.Register<ArticleHomeNetworkRepository>(DIProvider.ComponentName.ArticleBrowseRemoteRepository);
             DIProvider.Register<ArticleBrowseNetworkSpecification>(DIProvider.ComponentName.ArticleBrowseRemoteSpecification);
             DIProvider.Register<ArticleHomeRealmRepository>(DIProvider.ComponentName.ArticleLocalRepository);
             DIProvider.Register<ArticleHomeRealmSpecification>(DIProvider.ComponentName.ArticleLocalSpecification);

@@ -32,9 +32,9 @@ namespace Ixrerex.DataSource
         Task<ApiResult<Article>> GetArticlesDataAsync(string terc, string simc, string category, long timestamp, int page, int limit = 20, [AliasAs("ignore_source_id")] string ignoreSourceId = Constants.IgnoreSourceId);
 
         /// <summary>
-        /// The empty route posts to the client's base address; identifier has no route placeholder.
+        /// Posts to /rodo.js on the consent host; identifier has no route placeholder, so it goes as a query parameter.
         /// </summary>
-        [Post(@"")]
+        [Post("/rodo.js")]
         [Headers("Content-Type: application/json", "Referer:RalbeVel")]
         Task SendRodoAcceptanceDataAsync([Body]RodoAcceptance acceptance, string identifier);
     }

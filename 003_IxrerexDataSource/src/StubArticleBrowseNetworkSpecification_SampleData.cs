@@ -1,4 +1,3 @@
-using Ixrerex.Responses;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

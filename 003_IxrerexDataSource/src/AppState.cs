@@ -1,0 +1,9 @@
+namespace Ixrerex.DataSource
+{
+    public class AppState : ModelBase
+    {
+        public AppStateName Name { get; set; }
+
+        public object Value { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Ixrerex.DataSource
+{
+    public class ArticleHomeCleanupBundle : IBundle
+    {
+        public ArticleHomeCleanupBundle(long cleanupTimestamp)
+        {
+            CleanupTimestamp = cleanupTimestamp;
+        }
+
+        public long CleanupTimestamp { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ixrerex.DataSource
+{
+    public class CityTercUnit
+    {
+        public string Name { get; set; }
+    }
+}
