@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using Microsoft.Extensions.Hosting;
 using Ixrerex.DataSource;
 using Xunit;
 
@@ -9,16 +11,29 @@ using Xunit;
 namespace Ixrerex.Tests
 {
     /// <summary>
-    /// One fresh Personal folder (XDG_DOCUMENTS_DIR) for the whole run (the app's data folder) and the app's DI registrations.
+    /// One fresh Personal folder (XDG_DOCUMENTS_DIR) for the whole run (the app's data folder), the back end
+    /// stand-in on a free loopback port with a copy of its data (IXREREX_API_URL), and the app's DI registrations.
     /// </summary>
     public static class TestSetup
     {
         public static readonly string DataFolder = Path.Combine(Path.GetTempPath(), "ixrerex-tests-" + Guid.NewGuid().ToString("N"));
 
+        public static readonly string ApiDataFolder = Path.Combine(DataFolder, "api-data");
+
+        public static string ApiUrl { get; private set; }
+
         [ModuleInitializer]
         public static void Initialize()
         {
-            Directory.CreateDirectory(DataFolder);
+            Directory.CreateDirectory(ApiDataFolder);
+            foreach (var file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "data")))
+            {
+                File.Copy(file, Path.Combine(ApiDataFolder, Path.GetFileName(file)));
+            }
+            var server = ApiServer.Program.Build(new[] { "--urls", "http://127.0.0.1:0", "--DataFolder", ApiDataFolder });
+            server.Start();
+            ApiUrl = server.Urls.First();
+            Environment.SetEnvironmentVariable("IXREREX_API_URL", ApiUrl);
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", DataFolder);
             DIProvider.RegisterAllDependencies();
         }
