@@ -131,7 +131,7 @@ namespace Ixrerex.Logic
 
         private void SaveCurrentCategory()
         {
-            View.SetAppStateCurrentCategory(AppStateName.BrowseCity, _currentCategoryIndex);
+            View.SetAppStateCurrentCategory(AppStateName.CurrentBrowseCategoryIndex, _currentCategoryIndex);
             // After the first save this instance stops listening, so later city selections do not
             // overwrite the stored value.
             UnsubscribeOnEventBus();
@@ -139,7 +139,7 @@ namespace Ixrerex.Logic
 
         private void RestoreCurrentCategory()
         {
-            var currentCategory = View.GetAppStateCurrentCategory(AppStateName.BrowseCity);
+            var currentCategory = View.GetAppStateCurrentCategory(AppStateName.CurrentBrowseCategoryIndex);
 
             // A stored 0 counts the same as nothing stored. Either way the first category is
             // shown.
@@ -148,7 +148,7 @@ namespace Ixrerex.Logic
                 _currentCategoryIndex = currentCategory;
                 // The stored value is removed once it is read, so it is restored only on the first
                 // update after a city change.
-                View.DeleteAppStateCurrentCategory(AppStateName.BrowseCity);
+                View.DeleteAppStateCurrentCategory(AppStateName.CurrentBrowseCategoryIndex);
             }
             else
             {

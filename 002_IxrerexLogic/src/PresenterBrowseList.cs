@@ -224,7 +224,7 @@ namespace Ixrerex.Logic
                     ShowListView();
                     break;
 
-                case DataResponseStatusCode.SourceNotFound:
+                case DataResponseStatusCode.NoData:
                     // When a later page is not found, the articles already loaded stay visible.
                     if (_page <= 1)
                     {
@@ -233,11 +233,11 @@ namespace Ixrerex.Logic
 
                     break;
 
-                case DataResponseStatusCode.HasConnectionIssue:
+                case DataResponseStatusCode.NoConnection:
                     ShowNoConnection();
                     break;
 
-                case DataResponseStatusCode.EmptyResponse:
+                case DataResponseStatusCode.UnknownError:
                     ShowErrorView();
                     break;
             }

@@ -23,6 +23,7 @@ namespace Ixrerex.Logic
 
         private BehaviorSubject<string> _subjectOnChangeSearchText;
         private IScheduler _throttleScheduler;
+        private IDisposable _searchSubscription;
 
         private bool _isAndroid;
 
@@ -66,7 +67,10 @@ namespace Ixrerex.Logic
             // BehaviorSubject replays its current value to a new subscriber, so subscribing also
             // searches the last phrase (at first the empty string, which shows the empty list).
             // The callback runs on the scheduler's thread, not the caller's.
-            _subjectOnChangeSearchText
+            // The previous subscription ends first, so each phrase is searched once however often the
+            // view is updated.
+            _searchSubscription?.Dispose();
+            _searchSubscription = _subjectOnChangeSearchText
                 .Throttle(TimeSpan.FromMilliseconds(THROTTLE_TIME), _throttleScheduler)
                 .Subscribe(phrase =>
                 {
@@ -383,7 +387,7 @@ namespace Ixrerex.Logic
             {
                 ItemListData item = new ItemListData()
                 {
-                    Type = ItemListDataType.City,
+                    Type = ItemListDataType.CitySelect,
                     Data = city
                 };
 
@@ -427,7 +431,7 @@ namespace Ixrerex.Logic
             {
                 ItemListData item = new ItemListData()
                 {
-                    Type = ItemListDataType.City,
+                    Type = ItemListDataType.CitySelect,
                     Data = city
                 };
 

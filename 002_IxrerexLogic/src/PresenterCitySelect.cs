@@ -36,10 +36,10 @@ namespace Ixrerex.Logic
                 case DataResponseStatusCode.Success:
                     View.ShowListView(true);
                     break;
-                case DataResponseStatusCode.Fail:
+                case DataResponseStatusCode.UnknownError:
                     View.ShowListView(false);
                     break;
-                case DataResponseStatusCode.Empty:
+                case DataResponseStatusCode.NoData:
                     _cities = new List<City>();
                     View.ShowListView(false);
                     break;
@@ -174,13 +174,13 @@ namespace Ixrerex.Logic
                 if (city.IsPredefined)
                     sections[1].Items.Add(new ItemListData()
                     {
-                        Type = ItemListDataType.City,
+                        Type = ItemListDataType.CitySelect,
                         Data = city
                     });
                 else
                     sections[0].Items.Add(new ItemListData()
                     {
-                        Type = ItemListDataType.City,
+                        Type = ItemListDataType.CitySelect,
                         Data = city
                     });
                 
@@ -213,7 +213,7 @@ namespace Ixrerex.Logic
             {
                 items.Add(new ItemListData()
                 {
-                    Type = useBigHeader ? ItemListDataType.HeaderLevel1 : ItemListDataType.HeaderLevel2,
+                    Type = useBigHeader ? ItemListDataType.HeaderWithInfo : ItemListDataType.Header,
                     Data = "Dodatkowo obserwujesz"
                 });
                 items.AddRange(aditional);
@@ -223,7 +223,7 @@ namespace Ixrerex.Logic
             {
                 items.Add(new ItemListData()
                 {
-                    Type = useBigHeader ? ItemListDataType.HeaderLevel1 : ItemListDataType.HeaderLevel2,
+                    Type = useBigHeader ? ItemListDataType.HeaderWithInfo : ItemListDataType.Header,
                     Data = "Gazeta Regionalna"
                 });
                 items.AddRange(predefined);
@@ -246,7 +246,7 @@ namespace Ixrerex.Logic
             return cities.Where(city => !city.IsPredefined)
                                .Select(city => new ItemListData()
                                {
-                                   Type = ItemListDataType.City,
+                                   Type = ItemListDataType.CitySelect,
                                    Data = city
                                }).ToList();
         }
@@ -256,7 +256,7 @@ namespace Ixrerex.Logic
             return cities.Where(city => city.IsPredefined)
                                .Select(city => new ItemListData()
                                {
-                                   Type = ItemListDataType.City,
+                                   Type = ItemListDataType.CitySelect,
                                    Data = city
                                }).ToList();
         }

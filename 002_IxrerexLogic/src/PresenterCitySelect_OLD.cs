@@ -72,7 +72,7 @@ namespace Ixrerex.Logic
                     ShowListView(citiesByPhrase.Data);
                     break;
 
-                case DataResponseStatusCode.EmptyResult:
+                case DataResponseStatusCode.NoData:
                     ShowEmptyListView();
                     break;
 
@@ -80,7 +80,7 @@ namespace Ixrerex.Logic
                     ShowNoConnectionView();
                     break;
 
-                case DataResponseStatusCode.Error:
+                case DataResponseStatusCode.UnknownError:
                     ShowErrorView();
                     break;
             }
@@ -95,7 +95,7 @@ namespace Ixrerex.Logic
         {
             switch (item.Type)
             {
-                case ItemListDataType.BtnLocalisation:
+                case ItemListDataType.CitySelectGeolocation:
                     View.ShowLoadingLocalisation(true);
 
                     var result = await _helperLocalisation.GetLocalisationPermissionStatusAsync();
@@ -127,7 +127,7 @@ namespace Ixrerex.Logic
                     View.ShowLoadingLocalisation(false);
                     break;
 
-                case ItemListDataType.ItemCity:
+                case ItemListDataType.CitySelect:
                     // Items of this type whose Data is not a City are ignored.
                     if (item.Data is City)
                     {
@@ -286,7 +286,7 @@ namespace Ixrerex.Logic
             IList<ItemListData> localisationItems = new List<ItemListData>();
             ItemListData localisationItem = new ItemListData
             {
-                Type = ItemListDataType.BtnLocalisation,
+                Type = ItemListDataType.CitySelectGeolocation,
             };
             localisationItems.Add(localisationItem);
 
@@ -307,7 +307,7 @@ namespace Ixrerex.Logic
 
             ItemListData localisationItem = new ItemListData
             {
-                Type = ItemListDataType.BtnLocalisation,
+                Type = ItemListDataType.CitySelectGeolocation,
             };
             itemListData.Add(localisationItem);
 
@@ -317,7 +317,7 @@ namespace Ixrerex.Logic
                 {
                     ItemListData item = new ItemListData
                     {
-                        Type = ItemListDataType.ItemCity,
+                        Type = ItemListDataType.CitySelect,
                         Data = city
                     };
 

@@ -47,7 +47,7 @@ namespace Ixrerex.Logic
 
             switch (response.Status.Code)
             {
-                case DataResponseStatusCode.Ok:
+                case DataResponseStatusCode.Success:
                     {
                         // _data is assigned only here. The card callbacks below look articles up
                         // in it.
@@ -68,7 +68,7 @@ namespace Ixrerex.Logic
                     }
                     break;
 
-                case DataResponseStatusCode.Error:
+                case DataResponseStatusCode.UnknownError:
                     {
                         ShowErrorView();
                     }
@@ -236,7 +236,7 @@ namespace Ixrerex.Logic
             {
                 DataResponse<VersionCheck> versionCheckResponse = await Interactor.GetVersionCheckDataAsync();
 
-                if (versionCheckResponse.Status.Code == DataResponseStatusCode.Ok)
+                if (versionCheckResponse.Status.Code == DataResponseStatusCode.Success)
                 {
                     string currentAppVersionName = View.GetAppVersionName();
                     string currentAppVersionCode = View.GetAppVersionCode();
@@ -419,7 +419,7 @@ namespace Ixrerex.Logic
         {
             DataResponse<Article> response = await Interactor.GetArticleDataForCleanupAsync(TimestampForDisplayArticleData());
 
-            if (response.Status.Code == DataResponseStatusCode.Ok)
+            if (response.Status.Code == DataResponseStatusCode.Success)
             {
                 foreach (Article article in response.Data)
                 {

@@ -32,7 +32,7 @@ namespace Ixrerex.Logic
             {
                 QuadeTra.QuadeTraManager.SendCybetorPageView("tab Najnowsze  -->  [Home]");
 
-                QuadeTra.QuadeTraManager.SendStatsForEvent("nawigacja_najnowsze");            // QuadeTra - przygladanie sie przyciskowi "najnowsze" - jest to 1. probka danych w przypadku "podgladania" sprzed wejscia do apki
+                QuadeTra.QuadeTraManager.SendStatsForEvent("nawigacja_najnowsze", "Ekran Główny");            // QuadeTra - przygladanie sie przyciskowi "najnowsze" - jest to 1. probka danych w przypadku "podgladania" sprzed wejscia do apki
 
                 _currentTab = MainTabs.Home;
                 ShowCurrentTab();
@@ -51,7 +51,7 @@ namespace Ixrerex.Logic
             {
                 QuadeTra.QuadeTraManager.SendCybetorPageView("tab Przeglądaj  -->  [Browse]");
 
-                QuadeTra.QuadeTraManager.SendStatsForEvent("nawigacja_przegladaj");               // QuadeTra - przygladanie sie przyciskowi "przegladaj" - jest to 1. probka danych w przypadku "podgladania" sprzed wejscia do apki 
+                QuadeTra.QuadeTraManager.SendStatsForEvent("nawigacja_przegladaj", "Ekran Główny");               // QuadeTra - przygladanie sie przyciskowi "przegladaj" - jest to 1. probka danych w przypadku "podgladania" sprzed wejscia do apki 
 
                 _currentTab = MainTabs.Browse;
                 ShowCurrentTab();
@@ -102,7 +102,7 @@ namespace Ixrerex.Logic
 
         private void SaveCurrentTab()
         {
-            View.SetAppStateCurrentTab(AppStateName.MainScreen, (int)_currentTab);
+            View.SetAppStateCurrentTab(AppStateName.CurrentTabIndex, (int)_currentTab);
         }
 
         /// <summary>
@@ -110,14 +110,14 @@ namespace Ixrerex.Logic
         /// </summary>
         private void RestoreCurrentTab()
         {
-            int value = View.GetAppStateCurrentTab(AppStateName.MainScreen);
+            int value = View.GetAppStateCurrentTab(AppStateName.CurrentTabIndex);
 
             if (value > 0)
             {
                 _currentTab = (MainTabs)value;
                 // Deleted after reading, so the saved tab is restored once. Later updates default
                 // to Home.
-                View.DeleteAppStateCurrentTab(AppStateName.MainScreen);
+                View.DeleteAppStateCurrentTab(AppStateName.CurrentTabIndex);
             }
             else
             {

@@ -28,21 +28,12 @@ namespace Ixrerex.Logic
         }
 
         /// <inheritdoc cref="IPresenterRodo" />
-        public async void OnCloseButtonClick()
+        public void OnCloseButtonClick()
         {
             QuadeTraManager.SendCybetorPageView("close view  -->  [CitySelect] / [Home]");
             QuadeTraManager.SendStatsForEvent("rodo_zamknij_plachte", "Ekran Płachta Rodo");
 
             SendRodoStatisticsAndMoveToProperScreen();
-            Interactor.SetRodoAccepted(Interactor.IsRodoAutoAccept());
-            if (await Interactor.IsAnyCityNonPredefinedSelected())
-            {
-                Routing.GoToMainScreen();
-            }
-            else
-            {
-                Routing.GoToCitySelectScreen();
-            }
         }
 
         /// <inheritdoc cref="IPresenterRodo" />

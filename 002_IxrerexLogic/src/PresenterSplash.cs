@@ -17,7 +17,7 @@ namespace Ixrerex.Logic
             // it reflects state from before the defaults were stored.
             var localCities = await Interactor.GetSelectedCityAsync();
 
-            if (localCities.Status.Code == DataResponseStatusCode.Empty)
+            if (localCities.Status.Code == DataResponseStatusCode.NoData)
             {
                 var predefinedCities = await HelperConfiguration.GetPredefinedCities();
 
@@ -42,7 +42,7 @@ namespace Ixrerex.Logic
 
             var versionCheckDataResponse = await Interactor.GetVersionCheckDataAsync(View.IsUITestMode());
             // Data[0] assumes an Ok response carries at least one entry.
-            if (versionCheckDataResponse.Status.Code == DataResponseStatusCode.Ok)
+            if (versionCheckDataResponse.Status.Code == DataResponseStatusCode.Success)
             {
                 var appVersionName = View.GetAppVersionName();
                 var appVersionCode = View.GetAppVersionCode();
@@ -54,7 +54,7 @@ namespace Ixrerex.Logic
                     return;
                 }
             }
-            else if (versionCheckDataResponse.Status.Code == DataResponseStatusCode.Error)
+            else if (versionCheckDataResponse.Status.Code == DataResponseStatusCode.UnknownError)
             {
                 View.ShowNoConnectionInfo();
             }
@@ -69,7 +69,7 @@ namespace Ixrerex.Logic
                 return;
             }
 
-            if (localCities.Status.Code == DataResponseStatusCode.Empty)
+            if (localCities.Status.Code == DataResponseStatusCode.NoData)
             {
                 Routing.GoToCitySelectScreen();
             }

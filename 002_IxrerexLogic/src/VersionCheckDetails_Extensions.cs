@@ -59,7 +59,7 @@ namespace Ixrerex.Logic
                 errorParams.AddErrorParams("HelperVersionCheck", "ShouldOpenAppVersionScreen");
                 errorParams.AddErrorParams("AppVersionName", appVersionName);
                 errorParams.AddErrorParams("AppVersionCode", appVersionCode);
-                errorParams.AddErrorParams("VersionCheckDetails", versionCheckDetails != null ? versionCheckDetails.ToString() : null);
+                errorParams.AddErrorParams("VersionCheckDetails", versionCheckDetails != null ? versionCheckDetails.GetErrorParamsValue() : null);
                 // If no sender is supplied, a new HelperErrorSender is created here.
                 IHelperErrorSender helperSender = helperErrorSender ?? new HelperErrorSender();
                 helperSender.SendError(errorParams, ex);

@@ -925,8 +925,7 @@ namespace Ixrerex.DataSource
     {
         /// <summary>
         /// A city loaded from the database is never a placeholder. IsPlaceholder is forced to false
-        /// whatever was stored. The nested units must be present, as described for the reverse
-        /// mapping.
+        /// whatever was stored. A missing nested unit stays null.
         /// </summary>
         public static City Map(this CityRealm cityRealm)
         {
@@ -944,15 +943,14 @@ namespace Ixrerex.DataSource
             city.Simc = cityRealm.Simc;
             city.Type = cityRealm.Type;
             city.TypeLabel = cityRealm.TypeLabel;
-            city.Province = cityRealm.Province.Map();
-            city.County = cityRealm.County.Map();
-            city.Commune = cityRealm.Commune.Map();
+            city.Province = cityRealm.Province?.Map();
+            city.County = cityRealm.County?.Map();
+            city.Commune = cityRealm.Commune?.Map();
             return city;
         }
 
         /// <summary>
-        /// Keeps the order; every element needs its nested units, as described for the single
-        /// mapping.
+        /// Keeps the order.
         /// </summary>
         public static IList<City> Map(this IList<CityRealm> citiesRealm)
         {
@@ -966,8 +964,8 @@ namespace Ixrerex.DataSource
 
         /// <summary>
         /// The stored slug is always derived from Name through ConvertToSlug; any Slug set on the
-        /// incoming City is not used. Province, County and Commune must be non-null here: their Map
-        /// reads Name, which throws on null.
+        /// incoming City is not used. A missing Province, County or Commune stays null (the UI-test
+        /// sample towns have only a province).
         /// </summary>
         public static CityRealm Map(this City city)
         {
@@ -982,9 +980,9 @@ namespace Ixrerex.DataSource
             cityRealm.Simc = city.Simc;
             cityRealm.Type = city.Type;
             cityRealm.TypeLabel = city.TypeLabel;
-            cityRealm.Province = city.Province.Map();
-            cityRealm.County = city.County.Map();
-            cityRealm.Commune = city.Commune.Map();
+            cityRealm.Province = city.Province?.Map();
+            cityRealm.County = city.County?.Map();
+            cityRealm.Commune = city.Commune?.Map();
             return cityRealm;
         }
 

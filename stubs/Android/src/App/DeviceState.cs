@@ -7,6 +7,7 @@ namespace Android.App
     public static class DeviceState
     {
         private static readonly List<string> _log = new List<string>();
+        private static readonly List<string> _outgoingIntents = new List<string>();
 
         public static bool IsOnline { get; set; } = true;
 
@@ -21,6 +22,29 @@ namespace Android.App
             lock (_log)
             {
                 _log.Add(line);
+            }
+        }
+
+        /// <summary>
+        /// An intent the app sent to another app (browser, mail, dialer, share, store), e.g. "VIEW https://...".
+        /// </summary>
+        public static void SendOutgoingIntent(string intent)
+        {
+            lock (_outgoingIntents)
+            {
+                _outgoingIntents.Add(intent);
+            }
+            Log("intent " + intent);
+        }
+
+        public static IList<string> OutgoingIntents
+        {
+            get
+            {
+                lock (_outgoingIntents)
+                {
+                    return _outgoingIntents.ToArray();
+                }
             }
         }
 

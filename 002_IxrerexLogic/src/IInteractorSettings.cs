@@ -1,0 +1,6 @@
+namespace Ixrerex.Logic
+{
+    public interface IInteractorSettings : IInteractorBase
+    {
+    }
+}
