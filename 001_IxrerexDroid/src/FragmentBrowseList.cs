@@ -9,7 +9,6 @@ using Android.Support.V7.Widget;
 using Ixrerex.Logic;
 using Ixrerex.DataSource;
 using System.Collections.Generic;
-using System.Diagnostics;
 
 namespace Ixrerex.Droid
 {
@@ -141,6 +140,15 @@ namespace Ixrerex.Droid
         public void ScrollListToBeginning(bool animated = false)
         {
             _recyclerView.ScrollToPosition(0);
+        }
+
+        /// <summary>
+        /// The list jumps back to its first article and loads again from the first page.
+        /// </summary>
+        public void ScrollToTopAndRefresh()
+        {
+            ScrollListToBeginning();
+            Presenter.OnRefreshRequested();
         }
 
         public void OnRefresh()

@@ -105,7 +105,7 @@ namespace Ixrerex.Droid
             _menuHomeItem = (Activity as ActivityMain)._navigationView.Menu.GetItem(0);
 
             //BackgroundState
-            EventBus.Instance.Subscribe<IxrerexApplication>(this, EventChannel.BackgroundModeEnabled, (sender) =>
+            EventBus.Instance.Subscribe<IxrerexApplication>(this, EventChannel.GoToBackgroundMode, (sender) =>
             {
                 Presenter.GoToBackgroundMode();
             });
@@ -127,7 +127,7 @@ namespace Ixrerex.Droid
 
             // These unsubscriptions pair with the subscriptions made in SetupComponents, so the
             // bus stops calling the presenter once the fragment is gone.
-            EventBus.Instance.Unsubscribe<IxrerexApplication>(this, EventChannel.BackgroundModeEnabled);
+            EventBus.Instance.Unsubscribe<IxrerexApplication>(this, EventChannel.GoToBackgroundMode);
             EventBus.Instance.Unsubscribe<IxrerexApplication>(this, EventChannel.BackFromBackgroundMode);
         }
 

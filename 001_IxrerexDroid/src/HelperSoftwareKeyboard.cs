@@ -4,12 +4,12 @@ using Android.Views.InputMethods;
 
 namespace Ixrerex.Droid
 {
-    public class HelperSoftwareKeyboard
+    public static class HelperSoftwareKeyboard
     {
         /// <summary>
         /// Closing uses the view's window token. A null view does nothing.
         /// </summary>
-        public static void HideKeyboard(View view)
+        public static void HideKeyboard(this View view)
         {
             if (view != null)
             {
@@ -18,7 +18,7 @@ namespace Ixrerex.Droid
             }
         }
 
-        public static void ShowKeyboard(View view)
+        public static void ShowKeyboard(this View view)
         {
             if (view != null)
             {

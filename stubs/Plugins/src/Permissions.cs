@@ -73,6 +73,14 @@ namespace Plugin.Permissions
             }
         }
 
+        /// <summary>
+        /// The activity hands on the system's answer; requests here are answered at once, so there is nothing
+        /// left to complete.
+        /// </summary>
+        public void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
+        {
+        }
+
         public bool OpenAppSettings()
         {
             DeviceState.SendOutgoingIntent("APPLICATION_DETAILS_SETTINGS");

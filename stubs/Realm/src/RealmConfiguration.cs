@@ -14,7 +14,12 @@ namespace Realms
             set => _defaultConfiguration = value;
         }
 
-        public string DatabasePath { get; protected set; }
+        /// <summary>
+        /// A relative file name lives in the Personal folder of the moment (the device's data folder).
+        /// </summary>
+        public string DatabasePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify), FileName);
+
+        protected string FileName { get; set; }
 
         public ulong SchemaVersion { get; set; }
     }
@@ -27,8 +32,7 @@ namespace Realms
 
         public RealmConfiguration(string optionalPath = null)
         {
-            var folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify);
-            DatabasePath = Path.Combine(folder, optionalPath ?? "default.realm");
+            FileName = optionalPath ?? "default.realm";
         }
     }
 

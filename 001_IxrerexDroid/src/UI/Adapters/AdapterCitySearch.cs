@@ -63,7 +63,7 @@ namespace Ixrerex.Droid.UI.Adapters
 
             switch (item.Type)
             {
-                case ItemListDataType.City:
+                case ItemListDataType.CitySelect:
                     var city = _data[position].Data as City;
 
                     var viewHolderCity = holder as ViewHolderCitySearch;

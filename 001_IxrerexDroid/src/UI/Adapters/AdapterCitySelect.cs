@@ -67,7 +67,7 @@ namespace Ixrerex.Droid.UI.Adapters
                     viewHolderFooter.FooterButton.Text = _data[position].Data.ToString() as string;
                     break;
 
-                case ItemListDataType.City:
+                case ItemListDataType.CitySelect:
                     var city = _data[position].Data as City;
 
                     var viewHolderCity = holder as ViewHolderCitySelect;

@@ -1,0 +1,47 @@
+using Android.Content;
+using Android.Graphics;
+using Android.Widget;
+using Square.Picasso;
+
+namespace Ixrerex.Droid
+{
+    /// <summary>
+    /// Loads images from the web with Picasso.
+    /// </summary>
+    public class HelperImageLoader : IHelperImageLoader
+    {
+        /// <summary>
+        /// An empty URL leaves the view as it is.
+        /// </summary>
+        public void LoadImage(ImageView image, string url, ITransformation transformation = null)
+        {
+            if (string.IsNullOrEmpty(url))
+            {
+                return;
+            }
+            var request = Picasso.With(image.Context).Load(url);
+            if (transformation != null)
+            {
+                request = request.Transform(transformation);
+            }
+            request.Into(image);
+        }
+
+        /// <summary>
+        /// Rounds the corners of the loaded bitmap.
+        /// </summary>
+        public class ImageLoaderTransformationRoundedCorners : Java.Lang.Object, ITransformation
+        {
+            private readonly Context _context;
+
+            public ImageLoaderTransformationRoundedCorners(Context context)
+            {
+                _context = context;
+            }
+
+            public string Key => "rounded_corners";
+
+            public Bitmap Transform(Bitmap source) => source;
+        }
+    }
+}

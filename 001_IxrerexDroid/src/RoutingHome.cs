@@ -1,0 +1,55 @@
+using Android.Content;
+using Ixrerex.DataSource;
+using Ixrerex.Logic;
+using Newtonsoft.Json;
+
+namespace Ixrerex.Droid
+{
+    public class RoutingHome : RoutingBase<IViewHome>, IRoutingHome
+    {
+        public RoutingHome(Android.App.Activity activity) : base(activity) { }
+
+        /// <summary>
+        /// A forced update replaces the main screen.
+        /// </summary>
+        public void GoToAppUpdateScreen(VersionCheckDetails versionCheckDetails)
+        {
+            HelperActivity.SetActiveActivity(ActivityName.AppUpdate);
+            var intent = new Intent(Activity, typeof(ActivityAppUpdate));
+            intent.PutExtra(ActivityAppUpdate.VERSION_CHECK_DETAILS_BUNDLE, JsonConvert.SerializeObject(versionCheckDetails));
+            Activity.StartActivity(intent);
+            Activity.Finish();
+        }
+
+        public void OpenArticleInWebView(Article article)
+        {
+            HelperActivity.SetActiveActivity(ActivityName.WebView);
+            var intent = new Intent(Activity, typeof(ActivityWebView));
+            intent.PutExtra(ActivityWebView.WEBVIEW_URL_BUNDLE, article.Url + "?aplikacja=android");
+            Activity.StartActivity(intent);
+            Activity.OverridePendingTransition(Resource.Animation.slide_in_fade_in, 0);
+        }
+
+        public void GoToCitySelectScreen()
+        {
+            HelperActivity.SetActiveActivity(ActivityName.CitySelect);
+            Activity.StartActivity(new Intent(Activity, typeof(ActivityCitySelect)));
+        }
+
+        public void GoToSettingsScreen()
+        {
+            HelperActivity.SetActiveActivity(ActivityName.Settings);
+            Activity.StartActivity(new Intent(Activity, typeof(ActivitySettings)));
+        }
+
+        /// <summary>
+        /// Without consent the consent sheet replaces the main screen; it routes on from there.
+        /// </summary>
+        public void GoToRodoScreen()
+        {
+            HelperActivity.SetActiveActivity(ActivityName.Rodo);
+            Activity.StartActivity(new Intent(Activity, typeof(ActivityRodo)));
+            Activity.Finish();
+        }
+    }
+}
