@@ -27,6 +27,7 @@ namespace Ixrerex.Device
         public const int IdleMilliseconds = 700;
 
         private readonly TextWriter _output;
+        private readonly string _previousDataFolder = Environment.GetEnvironmentVariable("XDG_DOCUMENTS_DIR");
 
         /// <summary>
         /// A new data folder is a fresh install; it is the app's Personal folder.
@@ -45,10 +46,14 @@ namespace Ixrerex.Device
             Looper.MainLooper.RunUntilIdle(IdleMilliseconds);
         }
 
+        /// <summary>
+        /// The app's process ends; the Personal folder is the one from before.
+        /// </summary>
         public void Dispose()
         {
             Platform.Shutdown();
             Platform.Output -= Print;
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", _previousDataFolder);
         }
 
         private void Print(string line) => _output.WriteLine(line);
