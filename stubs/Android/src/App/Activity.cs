@@ -95,6 +95,7 @@ namespace Android.App
     public class Activity : ContextThemeWrapper
     {
         private View _contentView;
+        private bool _attached;
 
         public Intent Intent { get; set; }
 
@@ -198,6 +199,11 @@ namespace Android.App
         private void PerformStart()
         {
             OnStart();
+            if (!_attached && _contentView != null)
+            {
+                _attached = true;
+                _contentView.AttachToWindow();
+            }
             Application?.Notify(c => c.OnActivityStarted(this));
             OnResume();
             IsResumed = true;

@@ -35,6 +35,7 @@ namespace Android.App
                 _outgoingIntents.Add(intent);
             }
             Log("intent " + intent);
+            Platform.Print("intent " + intent);
         }
 
         public static IList<string> OutgoingIntents

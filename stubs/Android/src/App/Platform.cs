@@ -166,7 +166,6 @@ namespace Android.App
             if (intent.ComponentType == null)
             {
                 DeviceState.SendOutgoingIntent(intent.Describe());
-                Print("intent " + intent.Describe());
                 return;
             }
             var launchMode = intent.ComponentType.GetCustomAttribute<ActivityAttribute>()?.LaunchMode;

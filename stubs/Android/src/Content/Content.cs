@@ -178,7 +178,7 @@ namespace Android.Content
         public string Describe()
         {
             var action = Action?.Split('.').Last();
-            var extras = _extras.Select(e => $"{e.Key.Split('.').Last().ToLowerInvariant()}={(e.Value is string[] values ? string.Join(",", values) : e.Value)}");
+            var extras = _extras.Select(e => $"{e.Key.Split('.').Last().ToLowerInvariant()}={(e.Value is string[] values ? string.Join(",", values) : e.Value)}".Trim().Replace("\r", "").Replace("\n", " / "));
             return string.Join(" ", new[] { action, Data?.ToString() }.Concat(extras).Where(p => !string.IsNullOrEmpty(p)));
         }
     }

@@ -291,7 +291,8 @@ namespace Android.Support.V4.Widget
     }
 
     /// <summary>
-    /// Nothing is dragged on the device: the helper never captures or settles a view.
+    /// Nothing is dragged on the device; a slide asked for by code ends at once: the view moves, and the callback
+    /// hears it settle, move and come to rest, on the main looper after the caller.
     /// </summary>
     public class ViewDragHelper : Java.Lang.Object
     {
@@ -299,17 +300,33 @@ namespace Android.Support.V4.Widget
         public const int StateDragging = 1;
         public const int StateSettling = 2;
 
-        private ViewDragHelper()
+        private readonly Callback _callback;
+
+        private ViewDragHelper(Callback callback)
         {
+            _callback = callback;
         }
 
-        public static ViewDragHelper Create(ViewGroup forParent, float sensitivity, Callback cb) => new ViewDragHelper();
+        public static ViewDragHelper Create(ViewGroup forParent, float sensitivity, Callback cb) => new ViewDragHelper(cb);
 
         public bool ContinueSettling(bool deferCallbacks) => false;
 
         public bool SettleCapturedViewAt(int finalLeft, int finalTop) => false;
 
-        public bool SmoothSlideViewTo(View child, int finalLeft, int finalTop) => false;
+        public bool SmoothSlideViewTo(View child, int finalLeft, int finalTop)
+        {
+            Android.OS.Looper.MainLooper.Post(() =>
+            {
+                _callback.OnViewDragStateChanged(StateSettling);
+                var dx = finalLeft - child.Left;
+                var dy = finalTop - child.Top;
+                child.Left = finalLeft;
+                child.Top = finalTop;
+                _callback.OnViewPositionChanged(child, finalLeft, finalTop, dx, dy);
+                _callback.OnViewDragStateChanged(StateIdle);
+            });
+            return false;
+        }
 
         public void Cancel()
         {

@@ -75,6 +75,7 @@ namespace Android.Views
         private static void Apply(View view, XElement element)
         {
             string Attribute(string name) => (string)element.Attribute(AndroidNs + name);
+            view.LayoutParameters = new ViewGroup.LayoutParams(Size(view, Attribute("layout_width")), Size(view, Attribute("layout_height")));
             var id = Attribute("id");
             if (id != null)
             {
@@ -107,6 +108,25 @@ namespace Android.Views
             if (background != null && background.StartsWith("@drawable/"))
             {
                 view.SetBackgroundResource(Platform.ResourceId("Drawable", background.Substring(10)));
+            }
+        }
+
+        /// <summary>
+        /// match_parent, wrap_content or a size in dp, in pixels.
+        /// </summary>
+        private static int Size(View view, string value)
+        {
+            switch (value)
+            {
+                case null:
+                case "wrap_content":
+                    return ViewGroup.LayoutParams.WrapContent;
+                case "match_parent":
+                case "fill_parent":
+                    return ViewGroup.LayoutParams.MatchParent;
+                default:
+                    var number = float.Parse(value.TrimEnd('d', 'p', 'x', 's'), System.Globalization.CultureInfo.InvariantCulture);
+                    return (int)(value.EndsWith("px") ? number : number * view.Resources.DisplayMetrics.Density);
             }
         }
 
