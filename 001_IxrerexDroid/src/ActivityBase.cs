@@ -1,6 +1,8 @@
 using Android.OS;
 using Android.Support.V7.App;
+using Ixrerex.DataSource;
 using Ixrerex.Logic;
+using Java.Interop;
 
 namespace Ixrerex.Droid
 {
@@ -25,6 +27,16 @@ namespace Ixrerex.Droid
         protected abstract void SetupComponents();
 
         protected abstract void SetupLogic();
+
+        /// <summary>
+        /// The UI tests' backdoor: swaps in the sample data sources named by the parameter for the screens that follow.
+        /// Every screen has it, the launcher first, so a test reaches it on whichever screen is shown.
+        /// </summary>
+        [Export("SetBackdoorParam")]
+        public void SetBackdoorParam(string param)
+        {
+            BackdoorManager.SetBackdoorParam(param);
+        }
 
         protected override void OnCreate(Bundle savedInstanceState)
         {

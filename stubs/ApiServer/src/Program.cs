@@ -63,8 +63,9 @@ namespace Ixrerex.ApiServer
                     ? DateTimeOffset.Parse(request.Query["timestamp"], CultureInfo.InvariantCulture).ToUnixTimeSeconds()
                     : 0;
                 long before = request.Query.ContainsKey("_timestamp:lt") ? long.Parse(request.Query["_timestamp:lt"]) : long.MaxValue;
+                var site = $"{request.Scheme}://{request.Host}";
                 var found = articles
-                    .Select(a => Dated(a.AsObject(), now))
+                    .Select(a => Dated(a.AsObject(), now, site))
                     .Where(a => ((JsonArray)a["terc"]).Any(t => tercs.Any(c => ((string)t).StartsWith(c)))
                                 || ((JsonArray)a["simc"]).Any(s => simcs.Contains((string)s)))
                     .Where(a => category == "" || ((JsonArray)a["categories"]).Any(c => (string)c == category))
@@ -74,6 +75,12 @@ namespace Ixrerex.ApiServer
                 // The pages are counted over the whole list; the cursor (_timestamp:lt, the last article the
                 // app has) only drops from the page what the app already has, so _page and the cursor agree.
                 return Page(found, Int(request, "_page", 1), Int(request, "_limit", 20), a => (long)a["editedTimestamp"] < before);
+            });
+
+            app.MapGet("/artykul/{id:long}", (long id) =>
+            {
+                var article = articles.Select(a => a.AsObject()).FirstOrDefault(a => (long)a["id"] == id);
+                return article == null ? Results.NotFound() : Results.Content(ArticlePage(article, articles), "text/html; charset=utf-8");
             });
 
             app.MapPost("/rodo.js", async (HttpRequest request) =>
@@ -90,17 +97,35 @@ namespace Ixrerex.ApiServer
         }
 
         /// <summary>
-        /// The stored article with its ages (minutes) turned into timestamps before now.
+        /// The stored article with its ages (minutes) turned into timestamps before now, and its page on this site.
         /// </summary>
-        private static JsonObject Dated(JsonObject stored, long now)
+        private static JsonObject Dated(JsonObject stored, long now, string site)
         {
             var article = stored.DeepClone().AsObject();
+            article["url"] = site + (string)article["url"];
             var published = now - (long)article["age"] * 60;
             article.Remove("age");
             article["publishedTimestamp"] = published;
             article["updatedTimestamp"] = published;
             article["editedTimestamp"] = published;
             return article;
+        }
+
+        /// <summary>
+        /// The article's web page: its text, the previous and next article of its town, and the newsroom's phone
+        /// and SMS numbers.
+        /// </summary>
+        private static string ArticlePage(JsonObject article, JsonArray articles)
+        {
+            var town = (string)article["city"][0];
+            var ofTown = articles.Select(a => a.AsObject()).Where(a => (string)a["city"][0] == town).ToList();
+            var index = ofTown.FindIndex(a => (long)a["id"] == (long)article["id"]);
+            string Link(int at, string text) => at >= 0 && at < ofTown.Count ? $"<a href=\"/artykul/{ofTown[at]["id"]}\">{text}</a> " : "";
+            return $"<html><head><meta charset=\"utf-8\"><title>{article["title"]}</title></head><body>"
+                + $"<h1>{article["title"]}</h1><p>{article["lead"]}</p>"
+                + Link(index - 1, "Poprzedni artykuł") + Link(index + 1, "Następny artykuł")
+                + "<p><a href=\"tel:+48583000000\">Zadzwoń do redakcji</a> <a href=\"sms:+48600000000\">Wyślij SMS do redakcji</a></p>"
+                + $"<p><a href=\"https://news.example/artykul/{article["id"]}\">Wersja w serwisie</a></p></body></html>";
         }
 
         private static IResult Page(IEnumerable<JsonNode> items, int page, int limit, Func<JsonNode, bool> keep = null)

@@ -1,10 +1,12 @@
-// Stand-in for Android.Webkit: a WebView that renders nothing. It keeps its URL, history and loaded HTML, calls its
-// clients as a page loads (started, progress 100, finished), and follows a link the reader taps in loaded HTML.
-// CookieManager keeps cookies per domain.
+// Stand-in for Android.Webkit: a WebView that renders nothing. It keeps its URL, history and HTML (given, or fetched
+// for an http(s) page while the device is online, with the cookies of CookieManager), calls its clients as a page
+// loads (started, progress 100, finished), and follows a link the reader taps in the HTML.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
 using System.Text.RegularExpressions;
 using Android.Content;
 using Android.Graphics;
@@ -72,7 +74,7 @@ namespace Android.Webkit
         public string Url => _index >= 0 ? _history[_index] : null;
 
         /// <summary>
-        /// The HTML given with LoadDataWithBaseURL; null for a page loaded by URL.
+        /// The HTML given with LoadDataWithBaseURL, or fetched for the page shown.
         /// </summary>
         public string Html { get; private set; }
 
@@ -87,6 +89,12 @@ namespace Android.Webkit
             _index++;
             Html = null;
             Load(url);
+        }
+
+        private void Reload()
+        {
+            Html = null;
+            Load(Url);
         }
 
         public virtual void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
@@ -104,7 +112,7 @@ namespace Android.Webkit
             if (CanGoBack())
             {
                 _index--;
-                Load(Url);
+                Reload();
             }
         }
 
@@ -113,7 +121,7 @@ namespace Android.Webkit
             if (CanGoForward())
             {
                 _index++;
-                Load(Url);
+                Reload();
             }
         }
 
@@ -130,6 +138,10 @@ namespace Android.Webkit
         /// </summary>
         public void FollowLink(string href)
         {
+            if (Url != null && Uri.TryCreate(new Uri(Url), href, out var absolute) && !href.Contains(":"))
+            {
+                href = absolute.ToString();
+            }
             if (!_client.ShouldOverrideUrlLoading(this, new ResourceRequest(Net.Uri.Parse(href))))
             {
                 LoadUrl(href);
@@ -138,15 +150,58 @@ namespace Android.Webkit
 
         private void Load(string url)
         {
-            Looper.MainLooper.Post(() =>
+            Looper.MainLooper.Post(() => _client.OnPageStarted(this, url, null));
+            if (Html != null || !url.StartsWith("http") || !App.DeviceState.IsOnline)
             {
-                _client.OnPageStarted(this, url, null);
-                _chromeClient.OnProgressChanged(this, 100);
-                _client.OnPageFinished(this, url);
+                Looper.MainLooper.Post(() => Finished(url));
+                return;
+            }
+            var cookies = CookieManager.Instance.GetCookie(url);
+            Task.Run(async () =>
+            {
+                string html = null;
+                try
+                {
+                    using (var client = new HttpClient { Timeout = TimeSpan.FromSeconds(5) })
+                    using (var request = new HttpRequestMessage(HttpMethod.Get, url))
+                    {
+                        if (cookies != null)
+                        {
+                            request.Headers.Add("Cookie", cookies);
+                        }
+                        var response = await client.SendAsync(request);
+                        html = response.IsSuccessStatusCode ? await response.Content.ReadAsStringAsync() : null;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                Looper.MainLooper.Post(() =>
+                {
+                    if (Url == url)
+                    {
+                        Html = html;
+                    }
+                    Finished(url);
+                });
             });
         }
 
-        public override string ScreenText => Url ?? (Html == null ? null : "html: " + string.Join(" | ", Links.Select(l => l.Text)));
+        private void Finished(string url)
+        {
+            _chromeClient.OnProgressChanged(this, 100);
+            _client.OnPageFinished(this, url);
+        }
+
+        public override string ScreenText
+        {
+            get
+            {
+                var cookies = Url == null ? null : CookieManager.Instance.GetCookie(Url);
+                var links = Links.Any() ? " links: " + string.Join(" | ", Links.Select(l => l.Text)) : "";
+                return (Url ?? "html") + (cookies != null ? $" [cookies {cookies}]" : "") + links;
+            }
+        }
 
         private sealed class ResourceRequest : Java.Lang.Object, IWebResourceRequest
         {
