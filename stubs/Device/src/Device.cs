@@ -2,6 +2,7 @@
 // on the main looper, which then runs until it has been idle for a moment, so the results of network calls show.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -26,6 +27,7 @@ namespace Ixrerex.Device
         /// </summary>
         public const int IdleMilliseconds = 700;
 
+        private static int _requestsInFlight;
         private readonly TextWriter _output;
         private readonly string _previousDataFolder = Environment.GetEnvironmentVariable("XDG_DOCUMENTS_DIR");
 
@@ -40,10 +42,28 @@ namespace Ixrerex.Device
             Platform.Output += Print;
         }
 
+        static Device()
+        {
+            DiagnosticListener.AllListeners.Subscribe(new HttpRequestCounter());
+        }
+
         public void Start()
         {
             Platform.Launch(Assembly.Load("Ixrerex.Droid"));
-            Looper.MainLooper.RunUntilIdle(IdleMilliseconds);
+            RunUntilIdle();
+        }
+
+        /// <summary>
+        /// Runs the main looper until it has been idle for a moment with no request of the app's on the network.
+        /// </summary>
+        private static void RunUntilIdle()
+        {
+            var started = Stopwatch.StartNew();
+            do
+            {
+                Looper.MainLooper.RunUntilIdle(IdleMilliseconds);
+            }
+            while (Volatile.Read(ref _requestsInFlight) > 0 && started.Elapsed < TimeSpan.FromSeconds(30));
         }
 
         /// <summary>
@@ -130,11 +150,11 @@ namespace Ixrerex.Device
                         OnMain(() => pager.Swipe(words[2] == "left" ? 1 : -1));
                         break;
                     case "scroll":
-                        var list = (RecyclerView)Find(words[1], 1);
+                        var list = (RecyclerView)Find(words[1], words.Count > 2 ? int.Parse(words[2]) : 1);
                         OnMain(list.ScrollToEnd);
                         break;
                     case "refresh":
-                        var refresh = (SwipeRefreshLayout)Find(words[1], 1);
+                        var refresh = (SwipeRefreshLayout)Find(words[1], words.Count > 2 ? int.Parse(words[2]) : 1);
                         OnMain(refresh.Pull);
                         break;
                     default:
@@ -146,7 +166,7 @@ namespace Ixrerex.Device
             {
                 Print("error: " + exception.Message);
             }
-            Looper.MainLooper.RunUntilIdle(IdleMilliseconds);
+            RunUntilIdle();
             return true;
         }
 
@@ -265,6 +285,33 @@ namespace Ixrerex.Device
             if (Platform.LastToast != null)
             {
                 Print("toast " + Platform.LastToast);
+            }
+        }
+
+        /// <summary>
+        /// Counts the HTTP requests under way, from the events HttpClient reports.
+        /// </summary>
+        private sealed class HttpRequestCounter : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        {
+            public void OnNext(DiagnosticListener listener)
+            {
+                if (listener.Name == "HttpHandlerDiagnosticListener")
+                {
+                    listener.Subscribe(this, (name, request, context) => name == "System.Net.Http.Request" || name == "System.Net.Http.Response");
+                }
+            }
+
+            public void OnNext(KeyValuePair<string, object> value)
+            {
+                Interlocked.Add(ref _requestsInFlight, value.Key == "System.Net.Http.Request" ? 1 : -1);
+            }
+
+            public void OnCompleted()
+            {
+            }
+
+            public void OnError(Exception error)
+            {
             }
         }
 

@@ -40,9 +40,27 @@ namespace Ixrerex.Tests
 
         public string Screen() => Run("screen");
 
+        /// <summary>
+        /// Accepts the consent, picks the paper's towns of those rows (from 1) and opens the news.
+        /// </summary>
+        public string ToMain(params int[] towns)
+        {
+            Run("tap go_to_application_button");
+            foreach (var town in towns)
+            {
+                Run("tap layout_city_select_cell_checkbox " + town);
+            }
+            return Run("tap activity_city_select_button_submit");
+        }
+
+        /// <summary>
+        /// The app's process ends: its screens and the subscriptions they left on the event bus go with it.
+        /// </summary>
         public void Dispose()
         {
             _device.Dispose();
+            var subscriptions = typeof(NordaZa.EventBus).GetField("_subscriptions", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ((System.Collections.IList)subscriptions.GetValue(NordaZa.EventBus.Instance)).Clear();
             BackdoorManager.SkipRodo = BackdoorManager.ForceRodo = false;
             DIProvider.RegisterAllDependencies();
         }

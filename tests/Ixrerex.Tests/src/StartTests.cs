@@ -11,7 +11,7 @@ namespace Ixrerex.Tests
             {
                 var screen = phone.Screen();
                 Assert.StartsWith("== ActivityRodo ==", screen);
-                Assert.Contains("#rodo_info WebView html: regulaminie aplikacji | polityce prywatności", screen);
+                Assert.Contains("#rodo_info WebView html links: regulaminie aplikacji | polityce prywatności", screen);
                 Assert.Contains("#go_to_application_button Button \"Przejdź do aplikacji\"", screen);
             }
         }
