@@ -5,12 +5,13 @@ using Android.Runtime;
 using Ixrerex.DataSource;
 using Ixrerex.Logic;
 using NordaZa;
+using QuadeTra;
 
 namespace Ixrerex.Droid
 {
     /// <summary>
-    /// Sets the app going: registers the data modules and the background detector, and tells the screens on the
-    /// event bus when the app goes to the background and when it comes back.
+    /// Sets the app going: registers the data modules, the statistics tracker and the background detector, and tells
+    /// the screens on the event bus when the app goes to the background and when it comes back.
     /// </summary>
     [Application]
     public class IxrerexApplication : Application, IHelperAppBackgroundDetector, Application.IActivityLifecycleCallbacks
@@ -25,6 +26,7 @@ namespace Ixrerex.Droid
         {
             base.OnCreate();
             DIProvider.RegisterAllDependencies();
+            QuadeTraManager.SetDelegate(new QuadeTraTracker(this));
             RegisterComponentCallbacks(new HelperAppBackgroundDetector(this));
             RegisterActivityLifecycleCallbacks(this);
         }

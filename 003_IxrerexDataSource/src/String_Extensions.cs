@@ -9,12 +9,12 @@ namespace Ixrerex.DataSource
     public static class String_Extensions
     {
         /// <summary>
-        /// "Zielona Góra" becomes "zielona-gora".
+        /// "Zielona Góra" becomes "zielona-gora"; underscores stay, so "pv_ekran_glowny" is its own slug.
         /// </summary>
         public static string ConvertToSlug(this string text)
         {
             var slug = text.RemoveDiacritics().ToLowerInvariant();
-            slug = Regex.Replace(slug, @"[^a-z0-9\s-]", "");
+            slug = Regex.Replace(slug, @"[^a-z0-9\s_-]", "");
             return Regex.Replace(slug.Trim(), @"[\s-]+", "-");
         }
 

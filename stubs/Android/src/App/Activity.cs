@@ -94,6 +94,14 @@ namespace Android.App
 
     public class Activity : ContextThemeWrapper
     {
+        public Activity()
+        {
+        }
+
+        protected Activity(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         private View _contentView;
         private bool _attached;
 
@@ -335,5 +343,12 @@ namespace Android.Content
 {
     public class ContextThemeWrapper : ContextWrapper
     {
+        public ContextThemeWrapper()
+        {
+        }
+
+        protected ContextThemeWrapper(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
     }
 }

@@ -12,6 +12,14 @@ namespace Android.Content
 {
     public abstract class Context : Java.Lang.Object
     {
+        protected Context()
+        {
+        }
+
+        protected Context(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public const string InputMethodService = "input_method";
         public const string VibratorService = "vibrator";
 
@@ -47,6 +55,13 @@ namespace Android.Content
 
     public class ContextWrapper : Context
     {
+        public ContextWrapper()
+        {
+        }
+
+        protected ContextWrapper(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
     }
 
     public interface IComponentCallbacks : Runtime.IJavaObject

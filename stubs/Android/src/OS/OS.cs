@@ -1,4 +1,5 @@
 // Stand-in for Android.OS: the build of the phone, bundles, binders and the vibrator (written to the device log).
+using System.Collections.Generic;
 using Android.App;
 
 namespace Android.OS
@@ -32,6 +33,13 @@ namespace Android.OS
 
     public class Bundle : Java.Lang.Object
     {
+        private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
+
+        public ICollection<string> KeySet() => _values.Keys;
+
+        public void PutString(string key, string value) => _values[key] = value;
+
+        public string GetString(string key) => _values.TryGetValue(key, out var value) ? value : null;
     }
 
     public interface IBinder : Runtime.IJavaObject

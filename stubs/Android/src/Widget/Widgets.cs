@@ -327,6 +327,21 @@ namespace Android.Widget
         }
     }
 
+    public class RelativeLayout : ViewGroup
+    {
+        public RelativeLayout(Context context) : base(context)
+        {
+        }
+
+        public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        protected RelativeLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+    }
+
     public class HorizontalScrollView : FrameLayout
     {
         public HorizontalScrollView(Context context) : base(context)
