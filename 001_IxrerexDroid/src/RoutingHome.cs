@@ -1,7 +1,6 @@
 using Android.Content;
 using Ixrerex.DataSource;
 using Ixrerex.Logic;
-using Newtonsoft.Json;
 
 namespace Ixrerex.Droid
 {
@@ -10,15 +9,11 @@ namespace Ixrerex.Droid
         public RoutingHome(Android.App.Activity activity) : base(activity) { }
 
         /// <summary>
-        /// A forced update replaces the main screen.
+        /// A forced update replaces the main screen, as it replaces the splash.
         /// </summary>
         public void GoToAppUpdateScreen(VersionCheckDetails versionCheckDetails)
         {
-            HelperActivity.SetActiveActivity(ActivityName.AppUpdate);
-            var intent = new Intent(Activity, typeof(ActivityAppUpdate));
-            intent.PutExtra(ActivityAppUpdate.VERSION_CHECK_DETAILS_BUNDLE, JsonConvert.SerializeObject(versionCheckDetails));
-            Activity.StartActivity(intent);
-            Activity.Finish();
+            new RoutingSplash(Activity).GoToAppUpdateScreen(versionCheckDetails);
         }
 
         public void OpenArticleInWebView(Article article)
@@ -43,13 +38,12 @@ namespace Ixrerex.Droid
         }
 
         /// <summary>
-        /// Without consent the consent sheet replaces the main screen; it routes on from there.
+        /// Without consent the consent sheet replaces the main screen, as it replaces the splash; it routes on
+        /// from there.
         /// </summary>
         public void GoToRodoScreen()
         {
-            HelperActivity.SetActiveActivity(ActivityName.Rodo);
-            Activity.StartActivity(new Intent(Activity, typeof(ActivityRodo)));
-            Activity.Finish();
+            new RoutingSplash(Activity).GoToRodoScreen();
         }
     }
 }
