@@ -23,9 +23,14 @@ namespace Ixrerex.Device
     public sealed class Device : IDisposable
     {
         /// <summary>
-        /// How long the main looper must stay empty before a command counts as done (the app's search waits 500 ms).
+        /// How long the main looper must stay empty before a command counts as done.
         /// </summary>
         public const int IdleMilliseconds = 700;
+
+        /// <summary>
+        /// After typing, longer: the app's search starts 500 ms after the last key.
+        /// </summary>
+        public const int TypingIdleMilliseconds = 1500;
 
         private static int _requestsInFlight;
         private readonly TextWriter _output;
@@ -56,12 +61,12 @@ namespace Ixrerex.Device
         /// <summary>
         /// Runs the main looper until it has been idle for a moment with no request of the app's on the network.
         /// </summary>
-        private static void RunUntilIdle()
+        private static void RunUntilIdle(int idleMilliseconds = IdleMilliseconds)
         {
             var started = Stopwatch.StartNew();
             do
             {
-                Looper.MainLooper.RunUntilIdle(IdleMilliseconds);
+                Looper.MainLooper.RunUntilIdle(idleMilliseconds);
             }
             while (Volatile.Read(ref _requestsInFlight) > 0 && started.Elapsed < TimeSpan.FromSeconds(30));
         }
@@ -166,7 +171,7 @@ namespace Ixrerex.Device
             {
                 Print("error: " + exception.Message);
             }
-            RunUntilIdle();
+            RunUntilIdle(command == "type" ? TypingIdleMilliseconds : IdleMilliseconds);
             return true;
         }
 
