@@ -98,10 +98,13 @@ namespace Realms.Weaving
 
 namespace Realms.Schema
 {
+    /// <summary>
+    /// The stand-in stores objects of any type, so there is no schema to register types in.
+    /// </summary>
     public class RealmSchema
     {
-        public static IEnumerable<Type> DefaultTypes { get; private set; } = new Type[0];
-
-        public static void AddDefaultTypes(IEnumerable<Type> types) => DefaultTypes = types;
+        public static void AddDefaultTypes(IEnumerable<Type> types)
+        {
+        }
     }
 }

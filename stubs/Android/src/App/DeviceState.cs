@@ -7,7 +7,6 @@ namespace Android.App
     public static class DeviceState
     {
         private static readonly List<string> _log = new List<string>();
-        private static readonly List<string> _outgoingIntents = new List<string>();
 
         public static bool IsOnline { get; set; } = true;
 
@@ -30,23 +29,8 @@ namespace Android.App
         /// </summary>
         public static void SendOutgoingIntent(string intent)
         {
-            lock (_outgoingIntents)
-            {
-                _outgoingIntents.Add(intent);
-            }
             Log("intent " + intent);
             Platform.Print("intent " + intent);
-        }
-
-        public static IList<string> OutgoingIntents
-        {
-            get
-            {
-                lock (_outgoingIntents)
-                {
-                    return _outgoingIntents.ToArray();
-                }
-            }
         }
 
         /// <summary>

@@ -36,8 +36,6 @@ namespace Android.App
 
         public static int VersionCode { get; private set; }
 
-        public static IReadOnlyList<Activity> Activities => _stack.ToList();
-
         public static Activity TopActivity => _stack.LastOrDefault(a => !a.IsFinishing);
 
         public static AlertDialog OpenDialog { get; internal set; }

@@ -33,8 +33,6 @@ namespace Android.Content
 
         public virtual string PackageName => Platform.PackageName;
 
-        public virtual Context ApplicationContext => Platform.Application;
-
         public string GetString(int resId) => Resources.GetString(resId);
 
         public virtual Java.Lang.Object GetSystemService(string name)

@@ -1,5 +1,5 @@
 // Stand-in for the Android main thread: a looper with a queue, and the SynchronizationContext that sends async
-// continuations, Handler.Post and RunOnUiThread to it. The device runs it until it has been idle for a moment.
+// continuations and RunOnUiThread to it. The device runs it until it has been idle for a moment.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -100,23 +100,6 @@ namespace Android.OS
             }
 
             public override SynchronizationContext CreateCopy() => this;
-        }
-    }
-
-    public class Handler : Java.Lang.Object
-    {
-        public Handler()
-        {
-        }
-
-        public Handler(Looper looper)
-        {
-        }
-
-        public bool Post(Action action)
-        {
-            Looper.MainLooper.Post(action);
-            return true;
         }
     }
 }

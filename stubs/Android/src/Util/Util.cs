@@ -1,6 +1,5 @@
-// Stand-in for Android.Util: display metrics of a 1080x1920 phone, dimension conversion, attribute sets, the log.
+// Stand-in for Android.Util: display metrics of a 1080x1920 phone, dimension conversion, attribute sets.
 using System;
-using Android.App;
 
 namespace Android.Util
 {
@@ -41,23 +40,5 @@ namespace Android.Util
     {
         public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics) =>
             unit == ComplexUnitType.Px ? value : value * metrics.Density;
-    }
-
-    /// <summary>
-    /// logcat: lines go to the device log.
-    /// </summary>
-    public static class Log
-    {
-        public static int Debug(string tag, string message)
-        {
-            DeviceState.Log($"D/{tag}: {message}");
-            return 0;
-        }
-
-        public static int Error(string tag, string message)
-        {
-            DeviceState.Log($"E/{tag}: {message}");
-            return 0;
-        }
     }
 }

@@ -75,11 +75,6 @@ namespace Android.Views
 
         public virtual ViewStates Visibility { get; set; }
 
-        /// <summary>
-        /// The name of the drawable set with SetBackgroundResource.
-        /// </summary>
-        public string BackgroundResourceName { get; private set; }
-
         public event EventHandler Click
         {
             add => _click += value;
@@ -211,9 +206,7 @@ namespace Android.Views
 
         #endregion
 
-        public bool IsFocused { get; private set; }
-
-        public bool RequestFocus() => IsFocused = true;
+        public bool RequestFocus() => true;
 
         public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
 
@@ -239,9 +232,7 @@ namespace Android.Views
 
         public virtual void SetBackgroundResource(int resid)
         {
-            var name = Platform.ResourceName(resid, "Drawable");
-            Platform.ResourceFile("drawable", name);
-            BackgroundResourceName = name;
+            Platform.ResourceFile("drawable", Platform.ResourceName(resid, "Drawable"));
         }
 
         public virtual void SetLayerType(LayerType layerType, Paint paint)

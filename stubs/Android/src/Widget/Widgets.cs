@@ -71,9 +71,9 @@ namespace Android.Widget
 
         public int LineHeight => 48;
 
-        public int Lines { get; private set; }
-
-        public virtual void SetLines(int lines) => Lines = lines;
+        public virtual void SetLines(int lines)
+        {
+        }
 
         public void SetText(Java.Lang.ICharSequence text, BufferType type) => TextFormatted = text;
 
