@@ -23,14 +23,10 @@ namespace Ixrerex.Device
     public sealed class Device : IDisposable
     {
         /// <summary>
-        /// How long the main looper must stay empty before a command counts as done.
+        /// How long the main looper must stay empty before a command counts as done: longer than the 500 ms the
+        /// app's town search waits after the phrase changes (typing, refresh, location).
         /// </summary>
-        public const int IdleMilliseconds = 700;
-
-        /// <summary>
-        /// After typing, longer: the app's search starts 500 ms after the last key.
-        /// </summary>
-        public const int TypingIdleMilliseconds = 1500;
+        public const int IdleMilliseconds = 1200;
 
         private static int _requestsInFlight;
         private readonly TextWriter _output;
@@ -61,12 +57,12 @@ namespace Ixrerex.Device
         /// <summary>
         /// Runs the main looper until it has been idle for a moment with no request of the app's on the network.
         /// </summary>
-        private static void RunUntilIdle(int idleMilliseconds = IdleMilliseconds)
+        private static void RunUntilIdle()
         {
             var started = Stopwatch.StartNew();
             do
             {
-                Looper.MainLooper.RunUntilIdle(idleMilliseconds);
+                Looper.MainLooper.RunUntilIdle(IdleMilliseconds);
             }
             while (Volatile.Read(ref _requestsInFlight) > 0 && started.Elapsed < TimeSpan.FromSeconds(30));
         }
@@ -171,7 +167,7 @@ namespace Ixrerex.Device
             {
                 Print("error: " + exception.Message);
             }
-            RunUntilIdle(command == "type" ? TypingIdleMilliseconds : IdleMilliseconds);
+            RunUntilIdle();
             return true;
         }
 
