@@ -36,7 +36,16 @@ namespace Ixrerex.Tests
             Environment.SetEnvironmentVariable("IXREREX_API_URL", ApiUrl);
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", DataFolder);
             DIProvider.RegisterAllDependencies();
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(DataFolder, true);
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) =>
+            {
+                try
+                {
+                    Directory.Delete(DataFolder, true);
+                }
+                catch (IOException)
+                {
+                }
+            };
         }
     }
 }
