@@ -22,8 +22,6 @@ namespace Realms
             _store = store;
         }
 
-        public RealmConfigurationBase Config => _store.Config;
-
         public static Realm GetInstance(RealmConfigurationBase config = null)
         {
             config = config ?? RealmConfigurationBase.DefaultConfiguration;

@@ -161,7 +161,6 @@ namespace Java.Lang
 
     public interface ICharSequence
     {
-        int Length();
     }
 
     public interface IRunnable : IJavaObject

@@ -38,8 +38,6 @@ namespace Android.Text
             _text = text;
         }
 
-        public int Length() => _text.Length;
-
         /// <summary>
         /// Throws as on a phone when the range is outside the text.
         /// </summary>
@@ -53,8 +51,6 @@ namespace Android.Text
         }
 
         public IEnumerable<T> GetSpans<T>() => _spans.Select(s => s.What).OfType<T>();
-
-        public string SpanText(Java.Lang.Object what) => _spans.Where(s => s.What == what).Select(s => _text.Substring(s.Start, s.End - s.Start)).FirstOrDefault();
 
         public override string ToString() => _text;
     }

@@ -28,8 +28,6 @@ namespace Android.Util
 
     public interface IAttributeSet : Runtime.IJavaObject
     {
-        int AttributeCount { get; }
-
         /// <summary>
         /// The attribute's value; a null namespace matches any.
         /// </summary>
