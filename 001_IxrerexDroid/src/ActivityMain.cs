@@ -73,12 +73,14 @@ namespace Ixrerex.Droid
         {
             _navigationView.SelectedItemId = Resource.Id.navigation_home;
             SupportFragmentManager.BeginTransaction().Show(_fragmentHome).Hide(_fragmentBrowse).Commit();
+            _fragmentHome.OnShownAsTab();
         }
 
         public void ShowBrowseView()
         {
             _navigationView.SelectedItemId = Resource.Id.navigation_browse;
             SupportFragmentManager.BeginTransaction().Show(_fragmentBrowse).Hide(_fragmentHome).Commit();
+            _fragmentBrowse.OnShownAsTab();
         }
 
         public void SetNewArticlesCount(int newArticleCount)

@@ -17,6 +17,8 @@ namespace Ixrerex.Droid
 
         public View FragmentView { get; private set; }
 
+        private bool _pageViewPending;
+
         protected abstract T CreateModule();
 
         protected abstract void SetupComponents();
@@ -36,6 +38,27 @@ namespace Ixrerex.Droid
         {
             base.OnViewCreated(view, savedInstanceState);
             Presenter.UpdateView();
+            if (_pageViewPending)
+            {
+                _pageViewPending = false;
+                Presenter.SendPageViewStats();
+            }
+        }
+
+        /// <summary>
+        /// The screen shows this fragment as its tab: the presenter reports the page view, or, while the fragment is
+        /// not created yet, once it is. A tab already shown reports nothing.
+        /// </summary>
+        public void OnShownAsTab()
+        {
+            if (!IsAdded)
+            {
+                _pageViewPending = true;
+            }
+            else if (IsHidden)
+            {
+                Presenter.SendPageViewStats();
+            }
         }
     }
 }

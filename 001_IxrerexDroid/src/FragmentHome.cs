@@ -164,9 +164,9 @@ namespace Ixrerex.Droid
             {
                 _data = data;
 
-                // The adapter is created once and then fed new data, so the pager and indicator
-                // keep the same instance.
-                if (_adapter == null)
+                // A reloaded collection gets a new adapter, because the adapter keeps the card
+                // fragments it made; a plain count refresh feeds the same adapter new data.
+                if (_adapter == null || reloadCollection)
                 {
                     _adapter = new AdapterHome(ChildFragmentManager, _data, title, this);
                     _viewPager.Adapter = _adapter;

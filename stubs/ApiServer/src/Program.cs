@@ -1,5 +1,6 @@
 // Stand-in for the news back end: the static files host (version, categories), the article API (articles,
-// locations) and the consent endpoint, served under their four base paths from the JSON files in data/.
+// locations) and the consent endpoint, served under their four base paths from the JSON files in data/ (the articles
+// read at each request, so new ones show without a restart).
 // Start: dotnet run --project stubs/ApiServer -- --urls http://127.0.0.1:5080 [--DataFolder DIR]
 using System;
 using System.Collections.Concurrent;
@@ -37,7 +38,6 @@ namespace Ixrerex.ApiServer
             var data = app.Configuration["DataFolder"] ?? Path.Combine(AppContext.BaseDirectory, "data");
             JsonArray Load(string name) => JsonNode.Parse(File.ReadAllText(Path.Combine(data, name))).AsArray();
             var locations = Load("locations.json");
-            var articles = Load("articles.json");
             var consents = new ConcurrentQueue<JsonObject>();
 
             app.MapGet("/mobile/mobile_ixrerex/brand/RalbeVel/version.json", () => Results.Text(File.ReadAllText(Path.Combine(data, "version.json")), "application/json"));
@@ -64,7 +64,7 @@ namespace Ixrerex.ApiServer
                     : 0;
                 long before = request.Query.ContainsKey("_timestamp:lt") ? long.Parse(request.Query["_timestamp:lt"]) : long.MaxValue;
                 var site = $"{request.Scheme}://{request.Host}";
-                var found = articles
+                var found = Load("articles.json")
                     .Select(a => Dated(a.AsObject(), now, site))
                     .Where(a => ((JsonArray)a["terc"]).Any(t => tercs.Any(c => ((string)t).StartsWith(c)))
                                 || ((JsonArray)a["simc"]).Any(s => simcs.Contains((string)s)))
@@ -79,6 +79,7 @@ namespace Ixrerex.ApiServer
 
             app.MapGet("/artykul/{id:long}", (long id) =>
             {
+                var articles = Load("articles.json");
                 var article = articles.Select(a => a.AsObject()).FirstOrDefault(a => (long)a["id"] == id);
                 return article == null ? Results.NotFound() : Results.Content(ArticlePage(article, articles), "text/html; charset=utf-8");
             });

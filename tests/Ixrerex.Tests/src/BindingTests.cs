@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Android.App;
 using Com.VelvaZa.Adocean;
 using Com.VelvaZa.Adocean.Internal.Billboard;
@@ -38,6 +39,11 @@ namespace Ixrerex.Tests
                 Assert.Contains("AppCenter.Analytics rodo_przycisk_przejdz_do_aplikacji", log);
                 Assert.Contains("jni get com/cybetor/sdk/audience/BaseEvent$EventType.PARTIAL_PAGEVIEW", log);
                 Assert.Contains("jni call com/cybetor/sdk/audience/BaseEvent.sendEvent ()V ()", log);
+                log = phone.Run("tap layout_city_select_cell_checkbox 1", "tap activity_city_select_button_submit", "log");
+                Assert.Single(Regex.Matches(log, "Firebase.Analytics pv_ekran_glowny"));
+                log = phone.Run("tap navigation_browse", "log");
+                Assert.Single(Regex.Matches(log, "Firebase.Analytics pv_ekran_przegladaj"));
+                Assert.DoesNotContain("pv_ekran_glowny", log);
             }
         }
 

@@ -51,7 +51,21 @@ namespace Ixrerex.Tests
 
                 Assert.Contains("start ActivityWebView", phone.Run("tap textTitle"));
                 phone.Run("tap nav_close");
-                Assert.Contains("imageSettingsSetup", phone.Run("tap TextViewTitle", "screen"));
+                var articles = Path.Combine(TestSetup.ApiDataFolder, "articles.json");
+                var current = File.ReadAllText(articles);
+                try
+                {
+                    File.WriteAllText(articles, "[{\"id\":1100,\"age\":0,\"title\":\"Gdańsk: Nowa linia tramwajowa\",\"shortTitle\":\"Nowa linia tramwajowa\",\"url\":\"/artykul/1100\","
+                        + "\"city\":[\"Gdańsk\"],\"terc\":[\"2261011\"],\"simc\":[],\"categories\":[\"Wiadomości\"],\"sourceId\":\"2001\"}," + current.TrimStart().Substring(1));
+                    Assert.Contains("imageSettingsSetup", phone.Run("tap TextViewTitle", "screen"));
+                    Assert.Contains("#textTitle TextView \"Nowa linia tramwajowa\"", phone.Run("swipe ViewPager left", "screen"));
+                    Assert.Contains("/artykul/1100?", phone.Run("tap textTitle", "screen"));
+                    phone.Run("tap nav_close");
+                }
+                finally
+                {
+                    File.WriteAllText(articles, current);
+                }
 
                 Assert.Contains("#WrapperNoConnectionView", phone.Run("network off", "tap TextViewTitle", "screen"));
                 Assert.Contains("#WrapperArticles", phone.Run("network on", "tap ButtonRefresh", "screen"));
@@ -84,7 +98,10 @@ namespace Ixrerex.Tests
                 Assert.Contains("\"Teatr wystawi nową premierę\"", culture);
                 Assert.DoesNotContain("\"Lokalny klub awansował do wyższej ligi\"", culture);
                 Assert.Contains("#noDataView", phone.Run("tap \"Nieruchomości\"", "screen"));
-                Assert.Contains("start ActivityCitySelect", phone.Run("tap buttonCitySelect"));
+                Assert.Contains("start ActivityCitySelect", phone.Run("tap buttonCitySelect", "log"));
+                var restored = phone.Run("tap activity_city_select_button_submit", "screen", "log");
+                Assert.Contains("#noDataView", restored);
+                Assert.DoesNotContain("przegladaj_swipe_do_kategorii", restored);
             }
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for the support library's ViewPager and SwipeRefreshLayout (v4): the pager instantiates the pages around
-// the current one, moves between them with the page-change callbacks a swipe gives, and tells its page transformer.
+// the current one, moves between them with the page-change callbacks a swipe gives (a smooth slide asked for by code
+// ends on the main looper after the caller), and tells its page transformer.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -131,11 +132,17 @@ namespace Android.Support.V4.View
             _currentItem = item;
             Populate();
             Notify(l => l.OnPageSelected(item));
-            Notify(l => l.OnPageScrolled(item, 0, 0));
-            if (smoothScroll)
+            if (!smoothScroll)
             {
-                Notify(l => l.OnPageScrollStateChanged(ScrollStateIdle));
+                Notify(l => l.OnPageScrolled(item, 0, 0));
+                return;
             }
+            // A smooth slide ends after the caller, on the main looper, as on a phone.
+            Android.OS.Looper.MainLooper.Post(() =>
+            {
+                Notify(l => l.OnPageScrolled(item, 0, 0));
+                Notify(l => l.OnPageScrollStateChanged(ScrollStateIdle));
+            });
         }
 
         /// <summary>
