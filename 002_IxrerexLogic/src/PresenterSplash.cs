@@ -54,7 +54,7 @@ namespace Ixrerex.Logic
                     return;
                 }
             }
-            else if (versionCheckDataResponse.Status.Code == DataResponseStatusCode.UnknownError)
+            else if (versionCheckDataResponse.Status.Code == DataResponseStatusCode.NoConnection || versionCheckDataResponse.Status.Code == DataResponseStatusCode.UnknownError)
             {
                 View.ShowNoConnectionInfo();
             }

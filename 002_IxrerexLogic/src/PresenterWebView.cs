@@ -14,6 +14,7 @@ namespace Ixrerex.Logic
         private readonly IHelperConnection _helperConnection;
         private readonly IHelperShare _helperShare;
         private string _siteUrl;
+        private string _shownUrl;
 
         /// <inheritdoc cref="IPresenterWebView" />
         public PresenterWebView(IInteractorWebView interactor, IRoutingWebView routing, IViewWebView view, IHelperConnection helperConnection = null, IHelperShare helperShare = null)
@@ -101,10 +102,11 @@ namespace Ixrerex.Logic
         }
 
         /// <summary>
-        /// Shows the address with the lock for https, and enables back and forward as the history allows.
+        /// Keeps the page shown, for sharing; shows the address with the lock for https, and enables back and forward as the history allows.
         /// </summary>
         public void OnSiteLoaded(string url)
         {
+            _shownUrl = url;
             View.ShowSiteUrl(url);
             View.ShowLockIcon(url != null && url.StartsWith("https://", StringComparison.OrdinalIgnoreCase));
             View.ShowPrevButton(View.IsPrevBrowsingHistoryAvailable());
@@ -120,7 +122,7 @@ namespace Ixrerex.Logic
         public void OnShareWebViewArticle()
         {
             QuadeTraManager.SendStatsForEvent("webview_share", ScreenName);
-            _helperShare.ShareArticle(_siteUrl);
+            _helperShare.ShareArticle(_shownUrl ?? _siteUrl);
         }
 
         /// <summary>

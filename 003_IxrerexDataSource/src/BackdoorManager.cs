@@ -84,6 +84,7 @@ namespace Ixrerex.DataSource
                 case "PrepareSampleHomeArticlesData":
                     {
                         DIProvider.Register<ArticleHomeNetworkSpecification_SampleData>(DIProvider.ComponentName.ArticleHomeRemoteSpecification);
+                        DIProvider.Register<ArticleHomeRealmSpecification_SampleData>(DIProvider.ComponentName.ArticleLocalSpecification);
                         break;
                     }
 

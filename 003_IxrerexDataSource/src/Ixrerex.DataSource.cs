@@ -18,8 +18,8 @@ using Microsoft.AppCenter.Crashes;
 namespace Ixrerex.DataSource
 {
         /// <summary>
-        /// Stub network source that ignores the API and always returns the same ten sample cities
-        /// with Success. None of them is marked selected.
+        /// Stub network source that ignores the API and always returns the same ten sample cities,
+        /// each in the search's town group, with Success. None of them is marked selected.
         /// </summary>
         public sealed class StubCityNetworkSpecification_SampleData : INetworkSpecification<City>
     {
@@ -41,6 +41,7 @@ namespace Ixrerex.DataSource
                 Id = "1-1",
                 Name = "Gdańsk",
                 Slug = "gdansk",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }
@@ -49,6 +50,7 @@ namespace Ixrerex.DataSource
                 Id = "2-2",
                 Name = "Gdynia",
                 Slug = "gdynia",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }
@@ -57,6 +59,7 @@ namespace Ixrerex.DataSource
                 Id = "3-3",
                 Name = "Sopot",
                 Slug = "sopot",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }
@@ -65,6 +68,7 @@ namespace Ixrerex.DataSource
                 Id = "4-4",
                 Name = "Słupsk",
                 Slug = "slupsk",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }
@@ -73,6 +77,7 @@ namespace Ixrerex.DataSource
                 Id = "5-5",
                 Name = "Lębork",
                 Slug = "lebork",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }
@@ -81,6 +86,7 @@ namespace Ixrerex.DataSource
                 Id = "6-6",
                 Name = "Kościerzyna",
                 Slug = "koscierzyna",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }
@@ -89,6 +95,7 @@ namespace Ixrerex.DataSource
                 Id = "7-7",
                 Name = "Tczew",
                 Slug = "tczew",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }
@@ -97,6 +104,7 @@ namespace Ixrerex.DataSource
                 Id = "8-8",
                 Name = "Pruszcz Gdański",
                 Slug = "puszczgdanski",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }
@@ -105,6 +113,7 @@ namespace Ixrerex.DataSource
                 Id = "9-9",
                 Name = "Kartuzy",
                 Slug = "kartuzy",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }
@@ -113,6 +122,7 @@ namespace Ixrerex.DataSource
                 Id = "10-10",
                 Name = "Malbork",
                 Slug = "malbork",
+                Params = new CityParams() { Order = "10" },
                 Province = new CityTercUnit() {
                     Name = "pomorskie"
                 }

@@ -72,7 +72,7 @@ namespace Ixrerex.Tests
         {
             using (var phone = new Phone())
             {
-                phone.Run("tap go_to_application_button", "tap activity_city_select_button_add");
+                Assert.DoesNotContain("#buttonClearText", phone.Run("tap go_to_application_button", "tap activity_city_select_button_add", "screen"));
                 var found = phone.Run("type editTextSearchCity kartu", "screen");
                 Assert.Matches("\"Miejscowości\"[\\s\\S]*\"Kartuzy\"[\\s\\S]*\"Gminy\"[\\s\\S]*\"Kartuzy\"[\\s\\S]*\"Powiaty\"[\\s\\S]*\"kartuski\"", found);
 

@@ -119,17 +119,19 @@ namespace Ixrerex.Tests
 
                 var next = phone.Run("tap \"Następny artykuł\"", "screen");
                 Assert.Contains("#nav_prev ImageView ic_webview_nav_arrow_left\n", next);
+                Assert.Contains("intent SEND " + Regex.Match(next, "#webview_webview WebView (\\S+)").Groups[1].Value + "\n", phone.Run("tap nav_shareWrapper"));
                 Assert.Contains("#nav_next ImageView ic_webview_nav_arrow_right\n", phone.Run("tap nav_prev_wrapper", "screen"));
                 Assert.Contains("#webview_header_lock", phone.Run("tap \"Wersja w serwisie\"", "screen"));
                 Assert.DoesNotContain("#webview_header_lock", phone.Run("back", "screen"));
 
-                Assert.Matches("intent SEND http://127.0.0.1:\\d+/artykul/", phone.Run("tap nav_shareWrapper"));
                 Assert.Contains("intent DIAL tel:+48583000000", phone.Run("tap \"Zadzwoń do redakcji\""));
                 Assert.Contains("intent SENDTO sms:+48600000000", phone.Run("tap \"Wyślij SMS do redakcji\""));
                 Assert.Contains("finish ActivityWebView", phone.Run("tap nav_close"));
 
                 Settings.Instance.SetRodoAccepted(false);
-                Assert.Contains("#webview_no_connection", phone.Run("network off", "tap textTitle", "screen"));
+                var offline = phone.Run("network off", "tap textTitle", "screen");
+                Assert.Contains("#webview_no_connection", offline);
+                Assert.DoesNotContain("#webview_header_lock", offline);
                 var online = phone.Run("network on", "tap webview_buttonRefreshData", "screen");
                 Assert.Matches("WebView http://127.0.0.1:\\d+/artykul/\\d+\\?aplikacja=android links", online);
                 Assert.Contains("finish ActivityWebView", phone.Run("back", "back"));
@@ -188,9 +190,11 @@ namespace Ixrerex.Tests
         {
             using (var phone = new Phone())
             {
-                phone.ToMain(1);
-                phone.Run("invoke SetBackdoorParam PrepareSampleBrowseData", "tap navigation_browse", "tap buttonCitySelect");
-                Assert.Contains("#browse_list_cell_title TextView \"Tytuł artykułu.\"", phone.Run("tap activity_city_select_button_submit", "screen"));
+                phone.Run("invoke SetBackdoorParam PrepareSplashToShowMainScreen", "tap go_to_application_button", "tap activity_city_select_button_add");
+                Assert.Matches("\"Miejscowości\"[\\s\\S]*\"Malbork\"", phone.Run("type editTextSearchCity ma", "screen"));
+                phone.Run("back", "tap layout_city_select_cell_checkbox 1", "invoke SetBackdoorParam PrepareSampleHomeArticlesData", "invoke SetBackdoorParam PrepareSampleBrowseData");
+                Assert.Contains("#textTitle TextView \"Tytuł artykułu.\"", phone.Run("tap activity_city_select_button_submit", "swipe ViewPager left", "screen"));
+                Assert.Contains("#browse_list_cell_title TextView \"Tytuł artykułu.\"", phone.Run("tap navigation_browse", "screen"));
             }
         }
     }

@@ -17,7 +17,7 @@ namespace Ixrerex.Tests
         }
 
         [Fact]
-        public void WithConsentAndATownTheNextStartOpensTheNews()
+        public void WithConsentAndATownTheNextStartOpensTheNewsAlsoOffline()
         {
             string dataFolder;
             using (var phone = new Phone())
@@ -25,12 +25,21 @@ namespace Ixrerex.Tests
                 dataFolder = phone.DataFolder;
                 phone.Run("tap go_to_application_button", "tap layout_city_select_cell_checkbox 2", "quit");
             }
-            using (var phone = new Phone(dataFolder))
+            Android.App.DeviceState.IsOnline = false;
+            try
             {
-                var screen = phone.Screen();
-                Assert.StartsWith("== ActivityMain ==", screen);
-                Assert.Contains("#TextSelectedCity TextView \"Gdynia\"", screen);
-                Assert.Contains("#navigation_home TextView \"Najnowsze\"", screen);
+                using (var phone = new Phone(dataFolder))
+                {
+                    var screen = phone.Screen();
+                    Assert.StartsWith("== ActivityMain ==", screen);
+                    Assert.Contains("#TextSelectedCity TextView \"Gdynia\"", screen);
+                    Assert.Contains("#navigation_home TextView \"Najnowsze\"", screen);
+                    Assert.Contains("toast Brak połączenia z internetem", screen);
+                }
+            }
+            finally
+            {
+                Android.App.DeviceState.IsOnline = true;
             }
         }
     }
