@@ -31,7 +31,7 @@ namespace Ixrerex.Droid
             var presenter = new PresenterAppUpdate(interactor, routing, this);
             interactor.Presenter = presenter;
             var details = Intent.GetStringExtra(VERSION_CHECK_DETAILS_BUNDLE);
-            presenter.SetVersionCheckDetails(JsonConvert.DeserializeObject<VersionCheckDetails>(details ?? "null"));
+            presenter.SetVersionCheckDetails(JsonConvert.DeserializeObject<VersionCheckDetails>(details));
             return presenter;
         }
 

@@ -34,7 +34,7 @@ namespace Ixrerex.Droid
             Presenter.SendPageViewStats();
         }
 
-        public VersionCheckDetails GetVersionCheckDetails(VersionCheck versionCheck) => versionCheck?.Android;
+        public VersionCheckDetails GetVersionCheckDetails(VersionCheck versionCheck) => versionCheck.Android;
 
         public string GetAppVersionName() => PackageManager.GetPackageInfo(PackageName, 0).VersionName;
 

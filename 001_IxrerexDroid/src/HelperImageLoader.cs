@@ -10,15 +10,8 @@ namespace Ixrerex.Droid
     /// </summary>
     public class HelperImageLoader : IHelperImageLoader
     {
-        /// <summary>
-        /// An empty URL leaves the view as it is.
-        /// </summary>
         public void LoadImage(ImageView image, string url, ITransformation transformation = null)
         {
-            if (string.IsNullOrEmpty(url))
-            {
-                return;
-            }
             var request = Picasso.With(image.Context).Load(url);
             if (transformation != null)
             {

@@ -23,7 +23,6 @@ namespace Ixrerex.Logic
 
         private BehaviorSubject<string> _subjectOnChangeSearchText;
         private IScheduler _throttleScheduler;
-        private IDisposable _searchSubscription;
 
         private bool _isAndroid;
 
@@ -67,10 +66,7 @@ namespace Ixrerex.Logic
             // BehaviorSubject replays its current value to a new subscriber, so subscribing also
             // searches the last phrase (at first the empty string, which shows the empty list).
             // The callback runs on the scheduler's thread, not the caller's.
-            // The previous subscription ends first, so each phrase is searched once however often the
-            // view is updated.
-            _searchSubscription?.Dispose();
-            _searchSubscription = _subjectOnChangeSearchText
+            _subjectOnChangeSearchText
                 .Throttle(TimeSpan.FromMilliseconds(THROTTLE_TIME), _throttleScheduler)
                 .Subscribe(phrase =>
                 {

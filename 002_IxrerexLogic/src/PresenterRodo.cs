@@ -28,7 +28,7 @@ namespace Ixrerex.Logic
         }
 
         /// <inheritdoc cref="IPresenterRodo" />
-        public void OnCloseButtonClick()
+        public async void OnCloseButtonClick()
         {
             QuadeTraManager.SendCybetorPageView("close view  -->  [CitySelect] / [Home]");
             QuadeTraManager.SendStatsForEvent("rodo_zamknij_plachte", "Ekran Płachta Rodo");

@@ -1,5 +1,4 @@
 using System.Net;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Refit;
 
@@ -16,15 +15,8 @@ namespace Ixrerex.DataSource
             {
                 return exception.StatusCode == HttpStatusCode.NotFound;
             }
-            try
-            {
-                var data = JObject.Parse(exception.Content)["data"];
-                return data != null && !data.HasValues;
-            }
-            catch (JsonException)
-            {
-                return false;
-            }
+            var data = JObject.Parse(exception.Content)["data"];
+            return data != null && !data.HasValues;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Ixrerex.DataSource
     {
         public static void SendError(ErrorParams errorParams, Exception e)
         {
-            Crashes.TrackError(e, errorParams?.ToDictionary());
+            Crashes.TrackError(e, errorParams.ToDictionary());
         }
 
         void IHelperErrorSender.SendError(ErrorParams errorParams, Exception e) => SendError(errorParams, e);

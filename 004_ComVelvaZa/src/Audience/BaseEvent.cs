@@ -78,11 +78,11 @@ namespace Com.VelvaZa.Audience {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.audience']/class[@name='BaseEvent']/method[@name='a' and count(parameter)=0]"
-		[Register ("a", "()Lcom/cybetor/sdk/audience/BaseConfig;", "GetAHandler")]
+		[Register ("a", "()Lcom/cybetor/sdk/audience/BaseConfig;", "")]
 		protected abstract global::Com.VelvaZa.Audience.BaseConfig A ();
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.audience']/class[@name='BaseEvent']/method[@name='setEventType' and count(parameter)=1 and parameter[1][@type='com.cybetor.sdk.audience.BaseEvent.EventType']]"
-		[Register ("setEventType", "(Lcom/cybetor/sdk/audience/BaseEvent$EventType;)V", "GetSetEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_Handler")]
+		[Register ("setEventType", "(Lcom/cybetor/sdk/audience/BaseEvent$EventType;)V", "")]
 		public virtual unsafe void SetEventType (global::Com.VelvaZa.Audience.BaseEvent.EventType eventType)
 		{
 			const string __id = "setEventType.(Lcom/cybetor/sdk/audience/BaseEvent$EventType;)V";
@@ -95,25 +95,8 @@ namespace Com.VelvaZa.Audience {
 			}
 		}
 
-		static Delegate cb_setEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_;
-#pragma warning disable 0169
-		static Delegate GetSetEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_Handler ()
-		{
-			if (cb_setEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_ == null)
-				cb_setEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_);
-			return cb_setEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_;
-		}
-
-		static void n_SetEventType_Lcom_cybetor_sdk_audience_BaseEvent_EventType_ (IntPtr jnienv, IntPtr native__this, IntPtr native_eventType)
-		{
-			global::Com.VelvaZa.Audience.BaseEvent __this = global::Java.Lang.Object.GetObject<global::Com.VelvaZa.Audience.BaseEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.VelvaZa.Audience.BaseEvent.EventType eventType = global::Java.Lang.Object.GetObject<global::Com.VelvaZa.Audience.BaseEvent.EventType> (native_eventType, JniHandleOwnership.DoNotTransfer);
-			__this.SetEventType (eventType);
-		}
-#pragma warning restore 0169
-
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.cybetor.sdk.audience']/class[@name='BaseEvent']/method[@name='sendEvent' and count(parameter)=0]"
-		[Register ("sendEvent", "()V", "GetSendEventHandler")]
+		[Register ("sendEvent", "()V", "")]
 		public virtual unsafe void SendEvent ()
 		{
 			const string __id = "sendEvent.()V";
@@ -122,21 +105,5 @@ namespace Com.VelvaZa.Audience {
 			} finally {
 			}
 		}
-
-		static Delegate cb_sendEvent;
-#pragma warning disable 0169
-		static Delegate GetSendEventHandler ()
-		{
-			if (cb_sendEvent == null)
-				cb_sendEvent = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_SendEvent);
-			return cb_sendEvent;
-		}
-
-		static void n_SendEvent (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.VelvaZa.Audience.BaseEvent __this = global::Java.Lang.Object.GetObject<global::Com.VelvaZa.Audience.BaseEvent> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.SendEvent ();
-		}
-#pragma warning restore 0169
 	}
 }

@@ -29,22 +29,5 @@ namespace Com.VelvaZa.Audience {
 		protected NetpanelEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
-
-		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.cybetor.sdk.audience']/class[@name='NetpanelEvent']/constructor[@name='NetpanelEvent' and count(parameter)=0]"
-		[Register (".ctor", "()V", "")]
-		public unsafe NetpanelEvent () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-		{
-			const string __id = "()V";
-
-			if (Handle != IntPtr.Zero)
-				return;
-
-			try {
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
-				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
-			} finally {
-			}
-		}
 	}
 }

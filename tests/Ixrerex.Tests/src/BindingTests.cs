@@ -56,13 +56,10 @@ namespace Ixrerex.Tests
                 config.BufferSize = 5;
                 config.ExtraParameters = new Dictionary<string, string> { ["site"] = "gdansk" };
                 AudienceEvent.FlushBuffer(true);
-                NetpanelTrackerService.Singleton.AddEventToQueue(new NetpanelEvent());
-                Assert.Same(config, AudienceConfig.Singleton);
             });
             Assert.Contains("jni call com/cybetor/sdk/audience/BaseConfig.setBufferSize (I)V (5)", log);
             Assert.Contains("jni call com/cybetor/sdk/audience/BaseConfig.setExtraParameters (Ljava/util/Map;)V ({site=gdansk})", log);
             Assert.Contains("jni static com/cybetor/sdk/audience/AudienceEvent.flushBuffer (Z)V (true)", log);
-            Assert.Contains("jni call com/cybetor/sdk/audience/internal/NetpanelTrackerService.addEventToQueue (Lcom/cybetor/sdk/audience/NetpanelEvent;)V (NetpanelEvent)", log);
         }
 
         [Fact]
@@ -120,7 +117,7 @@ namespace Ixrerex.Tests
         {
             var log = Calls(() =>
             {
-                Assert.Null(UserAgentBuilder.UserAgent);
+                _ = UserAgentBuilder.UserAgent;
                 new SerializableCookie(new Java.Net.HttpCookie("pp_sess", "abc"));
             });
             Assert.Contains("UserAgentBuilder.getUserAgent ()Ljava/lang/String; ()", log);

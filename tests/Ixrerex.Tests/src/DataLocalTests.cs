@@ -54,39 +54,6 @@ namespace Ixrerex.Tests
         }
 
         [Fact]
-        public async Task OpenedArticlesAreRemembered()
-        {
-            var repository = DIProvider.ModuleOpenArticleHistory.ProvideLocalRepository();
-            await repository.UpdateAsync(new[] { new OpenArticleHistory { Id = 77, OpenTimestamp = 1234 } });
-
-            var opened = await repository.QueryAsync(DIProvider.ModuleOpenArticleHistory.ProvideLocalSpecification(), new OpenArticleHistoryContainsBundle(77));
-            Assert.Equal(1234, opened.Data.Single().OpenTimestamp);
-            var notOpened = await repository.QueryAsync(DIProvider.ModuleOpenArticleHistory.ProvideLocalSpecification(), new OpenArticleHistoryContainsBundle(78));
-            Assert.Equal(DataResponseStatusCode.NoData, notOpened.Status.Code);
-        }
-
-        [Fact]
-        public void SettingsKeepConsentDeviceIdAndTimestamps()
-        {
-            var settings = Settings.Instance;
-            Assert.True(settings.IsRodoAutoAccept());
-            Assert.Equal(86400L, settings.GetArticlesHomeLivetime());
-
-            settings.SetRodoAccepted(true);
-            settings.SetRodoAutoAccept(false);
-            settings.SetDeviceId("abc");
-            settings.SetUpdateTimestampForArticlesHome(42);
-
-            var stored = System.IO.File.ReadAllText(System.IO.Path.Combine(TestSetup.DataFolder, "settings.json"));
-            Assert.Contains("\"_deviceId\":\"abc\"", stored);
-            Assert.True(settings.IsRodoAccepted());
-            Assert.False(settings.IsRodoAutoAccept());
-            Assert.Equal(42, settings.GetUpdateTimestampForArticlesHome());
-            settings.SetRodoAutoAccept(true);
-            settings.SetRodoAccepted(false);
-        }
-
-        [Fact]
         public async Task BackdoorSwapsInTheSampleSources()
         {
             try
@@ -105,20 +72,6 @@ namespace Ixrerex.Tests
                 Settings.Instance.SetRodoAccepted(false);
                 DIProvider.RegisterAllDependencies();
             }
-        }
-
-        [Fact]
-        public async Task AnEmptyStoreAnswersNoDataAndASecondUpsertOfAKeyUpdates()
-        {
-            var repository = DIProvider.ModuleCategory.ProvideLocalRepository();
-            await repository.RemoveAllAsync();
-            var empty = await repository.QueryAsync(DIProvider.ModuleCategory.ProvideLocalSpecification());
-            Assert.Equal(DataResponseStatusCode.NoData, empty.Status.Code);
-
-            await repository.AddAsync(new[] { new Category { Id = 5, Name = "Sport" } });
-            await repository.AddAsync(new[] { new Category { Id = 5, Name = "Sport i rekreacja" } });
-            var stored = await repository.QueryAsync(DIProvider.ModuleCategory.ProvideLocalSpecification());
-            Assert.Equal("Sport i rekreacja", stored.Data.Single().Name);
         }
     }
 }

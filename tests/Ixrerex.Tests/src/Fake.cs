@@ -8,13 +8,14 @@ using System.Threading;
 namespace Ixrerex.Tests
 {
     /// <summary>
-    /// A view or routing for presenter tests: records each call, answers from Answers or with a default.
+    /// A view or routing for presenter tests: records each call, answers from Answers (given the call's arguments) or
+    /// with a default.
     /// </summary>
     public class Fake : DispatchProxy
     {
         private readonly List<(string Name, object[] Args)> _calls = new List<(string, object[])>();
 
-        public Dictionary<string, Func<object>> Answers { get; } = new Dictionary<string, Func<object>>();
+        public Dictionary<string, Func<object[], object>> Answers { get; } = new Dictionary<string, Func<object[], object>>();
 
         public static T Of<T>(out Fake fake) where T : class
         {
@@ -56,7 +57,7 @@ namespace Ixrerex.Tests
             }
             if (Answers.TryGetValue(method.Name, out var answer))
             {
-                return answer();
+                return answer(args);
             }
             return method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
         }

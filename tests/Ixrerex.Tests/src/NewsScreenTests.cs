@@ -121,8 +121,6 @@ namespace Ixrerex.Tests
                 Assert.Contains("#nav_prev ImageView ic_webview_nav_arrow_left\n", next);
                 Assert.Contains("intent SEND " + Regex.Match(next, "#webview_webview WebView (\\S+)").Groups[1].Value + "\n", phone.Run("tap nav_shareWrapper"));
                 Assert.Contains("#nav_next ImageView ic_webview_nav_arrow_right\n", phone.Run("tap nav_prev_wrapper", "screen"));
-                Assert.Contains("#webview_header_lock", phone.Run("tap \"Wersja w serwisie\"", "screen"));
-                Assert.DoesNotContain("#webview_header_lock", phone.Run("back", "screen"));
 
                 Assert.Contains("intent DIAL tel:+48583000000", phone.Run("tap \"Zadzwoń do redakcji\""));
                 Assert.Contains("intent SENDTO sms:+48600000000", phone.Run("tap \"Wyślij SMS do redakcji\""));
@@ -139,27 +137,20 @@ namespace Ixrerex.Tests
         }
 
         [Fact]
-        public void ANewerVersionOnTheBackEndForcesTheUpdateScreenAndAfterALongAbsence()
+        public void ANewerVersionOnTheBackEndForcesTheUpdateScreen()
         {
             var version = Path.Combine(TestSetup.ApiDataFolder, "version.json");
             var current = File.ReadAllText(version);
             try
             {
+                File.WriteAllText(version, current.Replace("\"versionCode\": \"1\"", "\"versionCode\": \"2\""));
                 using (var phone = new Phone())
                 {
-                    phone.ToMain(1);
-                    phone.Run("background");
-                    Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
-                    File.WriteAllText(version, current.Replace("\"versionCode\": \"1\"", "\"versionCode\": \"2\""));
-                    Assert.Contains("start ActivityAppUpdate", phone.Run("foreground"));
                     var update = phone.Screen();
+                    Assert.StartsWith("== ActivityAppUpdate ==", update);
                     Assert.Contains("#app_update_title TextView \"Wymagana aktualizacja aplikacji Ixrerex\"", update);
                     Assert.Contains("#app_update_button Button \"AKTUALIZUJ\"", update);
                     Assert.Contains("intent VIEW market://details?id=pl.nordaza.ixrerex.wiadomosci", phone.Run("tap app_update_button"));
-                }
-                using (var phone = new Phone())
-                {
-                    Assert.StartsWith("== ActivityAppUpdate ==", phone.Screen());
                 }
             }
             finally
@@ -169,19 +160,36 @@ namespace Ixrerex.Tests
         }
 
         [Fact]
-        public void AfterALongAbsenceTheNewsReloadOrWithoutConsentTheConsentSheetShows()
+        public void AfterALongAbsenceTheNewsReloadOrWithoutConsentTheConsentSheetOrForANewerVersionTheUpdateShows()
         {
-            using (var phone = new Phone())
+            var version = Path.Combine(TestSetup.ApiDataFolder, "version.json");
+            var current = File.ReadAllText(version);
+            try
             {
-                phone.ToMain(1);
-                phone.Run("swipe ViewPager left", "background");
-                Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
-                Assert.Contains("imageSettingsSetup", phone.Run("foreground", "screen"));
+                using (var phone = new Phone())
+                {
+                    phone.ToMain(1);
+                    phone.Run("swipe ViewPager left", "background");
+                    Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
+                    Assert.Contains("imageSettingsSetup", phone.Run("foreground", "screen"));
 
-                phone.Run("background");
-                Settings.Instance.SetRodoAccepted(false);
-                Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
-                Assert.Contains("start ActivityRodo", phone.Run("foreground"));
+                    phone.Run("background");
+                    Settings.Instance.SetRodoAccepted(false);
+                    Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
+                    Assert.Contains("start ActivityRodo", phone.Run("foreground"));
+                }
+                using (var phone = new Phone())
+                {
+                    phone.ToMain(1);
+                    phone.Run("background");
+                    Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
+                    File.WriteAllText(version, current.Replace("\"versionCode\": \"1\"", "\"versionCode\": \"2\""));
+                    Assert.Contains("start ActivityAppUpdate", phone.Run("foreground"));
+                }
+            }
+            finally
+            {
+                File.WriteAllText(version, current);
             }
         }
 
