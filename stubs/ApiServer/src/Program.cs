@@ -88,7 +88,6 @@ namespace Ixrerex.ApiServer
             {
                 var body = (await JsonNode.ParseAsync(request.Body))?.AsObject() ?? new JsonObject();
                 body["identifier"] = request.Query["identifier"].ToString();
-                body["session"] = request.Cookies["pp_sess"];
                 consents.Enqueue(body);
                 Console.WriteLine("consent " + body.ToJsonString());
                 return Results.Ok();
@@ -125,8 +124,7 @@ namespace Ixrerex.ApiServer
             return $"<html><head><meta charset=\"utf-8\"><title>{article["title"]}</title></head><body>"
                 + $"<h1>{article["title"]}</h1><p>{article["lead"]}</p>"
                 + Link(index - 1, "Poprzedni artykuł") + Link(index + 1, "Następny artykuł")
-                + "<p><a href=\"tel:+48583000000\">Zadzwoń do redakcji</a> <a href=\"sms:+48600000000\">Wyślij SMS do redakcji</a></p>"
-                + $"<p><a href=\"https://news.example/artykul/{article["id"]}\">Wersja w serwisie</a></p></body></html>";
+                + "<p><a href=\"tel:+48583000000\">Zadzwoń do redakcji</a> <a href=\"sms:+48600000000\">Wyślij SMS do redakcji</a></p></body></html>";
         }
 
         private static IResult Page(IEnumerable<JsonNode> items, int page, int limit, Func<JsonNode, bool> keep = null)

@@ -12,22 +12,14 @@ namespace Xamarin.Essentials
 {
     public enum GeolocationAccuracy
     {
-        Default,
-        Lowest,
-        Low,
-        Medium,
-        High,
-        Best
+        Medium
     }
 
     public class GeolocationRequest
     {
         public GeolocationRequest(GeolocationAccuracy accuracy)
         {
-            DesiredAccuracy = accuracy;
         }
-
-        public GeolocationAccuracy DesiredAccuracy { get; }
     }
 
     public class Location
@@ -46,10 +38,6 @@ namespace Xamarin.Essentials
     public class Placemark
     {
         public Location Location { get; set; }
-
-        public string CountryName { get; set; }
-
-        public string AdminArea { get; set; }
 
         public string Locality { get; set; }
     }

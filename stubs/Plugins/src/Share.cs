@@ -6,10 +6,6 @@ namespace Plugin.Share.Abstractions
 {
     public class ShareMessage
     {
-        public string Title { get; set; }
-
-        public string Text { get; set; }
-
         public string Url { get; set; }
     }
 
@@ -33,7 +29,7 @@ namespace Plugin.Share
     {
         public Task<bool> Share(ShareMessage message)
         {
-            DeviceState.SendOutgoingIntent($"SEND {message.Url ?? message.Text}");
+            DeviceState.SendOutgoingIntent($"SEND {message.Url}");
             return Task.FromResult(true);
         }
 

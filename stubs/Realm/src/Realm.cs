@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 
 namespace Realms
 {
-    public class Realm : IDisposable
+    public class Realm
     {
         private static readonly Dictionary<string, Store> _stores = new Dictionary<string, Store>();
         private readonly Store _store;
@@ -22,9 +22,8 @@ namespace Realms
             _store = store;
         }
 
-        public static Realm GetInstance(RealmConfigurationBase config = null)
+        public static Realm GetInstance(RealmConfigurationBase config)
         {
-            config = config ?? RealmConfigurationBase.DefaultConfiguration;
             lock (_stores)
             {
                 if (!_stores.TryGetValue(config.DatabasePath, out var store))
@@ -56,10 +55,6 @@ namespace Realms
                     var index = list.FindIndex(o => Equals(PrimaryKey(o), key));
                     if (index >= 0)
                     {
-                        if (!update)
-                        {
-                            throw new RealmDuplicatePrimaryKeyValueException($"{obj.GetType().Name} with key {key} exists");
-                        }
                         list[index] = obj;
                         return obj;
                     }
@@ -98,10 +93,6 @@ namespace Realms
                 action();
                 _store.Save();
             }
-        }
-
-        public void Dispose()
-        {
         }
 
         private static object PrimaryKey(RealmObject obj)
@@ -173,11 +164,6 @@ namespace Realms
                 File.WriteAllText(Config.DatabasePath, file.ToString(Formatting.None));
             }
         }
-    }
-
-    public class RealmDuplicatePrimaryKeyValueException : Exception
-    {
-        public RealmDuplicatePrimaryKeyValueException(string message) : base(message) { }
     }
 
     public class RealmMigrationNeededException : Exception

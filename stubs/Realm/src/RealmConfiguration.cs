@@ -6,20 +6,12 @@ namespace Realms
 {
     public abstract class RealmConfigurationBase
     {
-        private static RealmConfigurationBase _defaultConfiguration;
-
-        public static RealmConfigurationBase DefaultConfiguration
-        {
-            get => _defaultConfiguration ?? (_defaultConfiguration = new RealmConfiguration());
-            set => _defaultConfiguration = value;
-        }
+        public static RealmConfigurationBase DefaultConfiguration { get; } = new RealmConfiguration();
 
         /// <summary>
-        /// A relative file name lives in the Personal folder of the moment (the device's data folder).
+        /// The file lives in the Personal folder of the moment (the device's data folder).
         /// </summary>
-        public string DatabasePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify), FileName);
-
-        protected string FileName { get; set; }
+        public string DatabasePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify), "default.realm");
 
         public ulong SchemaVersion { get; set; }
     }
@@ -29,11 +21,6 @@ namespace Realms
         public delegate void MigrationCallbackDelegate(Migration migration, ulong oldSchemaVersion);
 
         public MigrationCallbackDelegate MigrationCallback { get; set; }
-
-        public RealmConfiguration(string optionalPath = null)
-        {
-            FileName = optionalPath ?? "default.realm";
-        }
     }
 
     public class Migration

@@ -10,8 +10,6 @@ namespace Realms
 {
     public abstract class RealmObject : INotifyPropertyChanged
     {
-        private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
-
         protected RealmObject()
         {
             foreach (var property in GetType().GetProperties())
@@ -34,14 +32,18 @@ namespace Realms
         protected void RaisePropertyChanged(string propertyName) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
-        protected RealmInteger<T> GetRealmIntegerValue<T>(string propertyName) where T : struct, IComparable<T>, IFormattable =>
-            _values.TryGetValue(propertyName, out var value) ? (RealmInteger<T>)value : default;
+        /// <summary>
+        /// The managed accessors of the woven class: never reached, as no object here is managed.
+        /// </summary>
+        protected RealmInteger<T> GetRealmIntegerValue<T>(string propertyName) where T : struct, IComparable<T>, IFormattable => default;
 
-        protected void SetRealmIntegerValue<T>(string propertyName, RealmInteger<T> value) where T : struct, IComparable<T>, IFormattable =>
-            _values[propertyName] = value;
+        protected void SetRealmIntegerValue<T>(string propertyName, RealmInteger<T> value) where T : struct, IComparable<T>, IFormattable
+        {
+        }
 
-        protected void SetRealmIntegerValueUnique<T>(string propertyName, RealmInteger<T> value) where T : struct, IComparable<T>, IFormattable =>
-            _values[propertyName] = value;
+        protected void SetRealmIntegerValueUnique<T>(string propertyName, RealmInteger<T> value) where T : struct, IComparable<T>, IFormattable
+        {
+        }
     }
 
     public struct RealmInteger<T> where T : struct, IComparable<T>, IFormattable
@@ -69,10 +71,7 @@ namespace Realms
     {
         public WovenAttribute(Type helperType)
         {
-            HelperType = helperType;
         }
-
-        public Type HelperType { get; }
     }
 
     [AttributeUsage(AttributeTargets.All)]

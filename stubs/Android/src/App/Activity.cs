@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
 using Android.Content.PM;
-using Android.Content.Res;
 using Android.OS;
 using Android.Views;
 
@@ -14,18 +13,11 @@ namespace Android.App
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ApplicationAttribute : Attribute
     {
-        public string Label { get; set; }
-
-        public string Icon { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ActivityAttribute : Attribute
     {
-        public string Label { get; set; }
-
-        public string Icon { get; set; }
-
         public bool MainLauncher { get; set; }
 
         public string Theme { get; set; }
@@ -33,8 +25,6 @@ namespace Android.App
         public LaunchMode LaunchMode { get; set; }
 
         public ScreenOrientation ScreenOrientation { get; set; }
-
-        public bool NoHistory { get; set; }
     }
 
     public class Application : ContextWrapper
@@ -92,7 +82,7 @@ namespace Android.App
         }
     }
 
-    public class Activity : ContextThemeWrapper
+    public class Activity : ContextWrapper
     {
         public Activity()
         {
@@ -114,8 +104,6 @@ namespace Android.App
         public bool IsResumed { get; private set; }
 
         public Application Application => Platform.Application;
-
-        public override Resources.Theme Theme => new Resources.Theme();
 
         /// <summary>
         /// The root of the screen's view tree, as the device reads it.
@@ -167,10 +155,6 @@ namespace Android.App
         {
         }
 
-        protected virtual void OnRestart()
-        {
-        }
-
         protected virtual void OnResume()
         {
         }
@@ -184,10 +168,6 @@ namespace Android.App
         }
 
         protected virtual void OnDestroy()
-        {
-        }
-
-        protected virtual void OnNewIntent(Intent intent)
         {
         }
 
@@ -228,7 +208,6 @@ namespace Android.App
             {
                 return;
             }
-            OnRestart();
             PerformStart();
         }
 
@@ -322,7 +301,7 @@ namespace Android.App
                 return false;
             }
             Dismiss();
-            _buttons[index].Handler?.Invoke(this, new DialogClickEventArgs(-1 - index));
+            _buttons[index].Handler?.Invoke(this, new DialogClickEventArgs());
             return true;
         }
 
@@ -335,20 +314,6 @@ namespace Android.App
             }
 
             public AlertDialog Create() => new AlertDialog();
-        }
-    }
-}
-
-namespace Android.Content
-{
-    public class ContextThemeWrapper : ContextWrapper
-    {
-        public ContextThemeWrapper()
-        {
-        }
-
-        protected ContextThemeWrapper(IntPtr javaReference, Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
         }
     }
 }

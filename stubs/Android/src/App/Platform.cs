@@ -24,8 +24,6 @@ namespace Android.App
         /// </summary>
         public static event Action<string> Output;
 
-        public static Assembly AppAssembly { get; private set; }
-
         public static string AppFolder { get; private set; }
 
         public static Application Application { get; private set; }
@@ -50,7 +48,6 @@ namespace Android.App
         /// </summary>
         public static void Launch(Assembly appAssembly)
         {
-            AppAssembly = appAssembly;
             AppFolder = Path.GetDirectoryName(appAssembly.Location);
             ReadResourceClass(appAssembly);
             var manifest = XDocument.Load(Path.Combine(AppFolder, "AndroidManifest.xml")).Root;

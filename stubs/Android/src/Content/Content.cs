@@ -76,43 +76,21 @@ namespace Android.Content
 
     public enum TrimMemory
     {
-        Complete = 80,
-        Moderate = 60,
-        Background = 40,
-        UiHidden = 20,
-        RunningCritical = 15,
-        RunningLow = 10,
-        RunningModerate = 5
+        UiHidden = 20
     }
 
     [Flags]
     public enum ActivityFlags
     {
-        ClearTop = 67108864,
-        NewTask = 268435456
+        ClearTop = 67108864
     }
 
     public class ComponentName : Java.Lang.Object
     {
-        public ComponentName(string packageName, string className)
-        {
-            PackageName = packageName;
-            ClassName = className;
-        }
-
-        public string PackageName { get; }
-
-        public string ClassName { get; }
     }
 
     public class DialogClickEventArgs : EventArgs
     {
-        public DialogClickEventArgs(int which)
-        {
-            Which = which;
-        }
-
-        public int Which { get; }
     }
 
     public class Intent : Java.Lang.Object
@@ -183,7 +161,7 @@ namespace Android.Content
         /// The phone has an app for every intent the app sends (browser, mail, dialer, messages, store).
         /// </summary>
         public ComponentName ResolveActivity(PackageManager packageManager) =>
-            ComponentType != null ? new ComponentName(Platform.PackageName, ComponentType.FullName) : new ComponentName("android", Action);
+            new ComponentName();
 
         /// <summary>
         /// "VIEW https://...", "SENDTO mailto:... subject=..."; what the device prints for an outgoing intent.
@@ -291,8 +269,6 @@ namespace Android.Net
         }
 
         public static Uri Parse(string text) => new Uri(text);
-
-        public string Scheme => _text.Contains(':') ? _text.Substring(0, _text.IndexOf(':')) : null;
 
         public override string ToString() => _text;
     }

@@ -12,10 +12,7 @@ namespace Android.Content.PM
 {
     public enum LaunchMode
     {
-        Multiple = 0,
-        SingleTop = 1,
-        SingleTask = 2,
-        SingleInstance = 3
+        SingleTask = 2
     }
 
     public enum ScreenOrientation
@@ -92,7 +89,7 @@ namespace Android.Content.Res
     {
         private static Dictionary<string, string> _strings;
 
-        public virtual DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics { WidthPixels = 1080, HeightPixels = 1920, Density = 2.625f };
+        public virtual DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics { WidthPixels = 1080, Density = 2.625f };
 
         public virtual string GetString(int id)
         {

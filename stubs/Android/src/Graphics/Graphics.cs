@@ -105,11 +105,7 @@ namespace Android.Animation
 {
     public enum LayoutTransitionType
     {
-        ChangeAppearing = 0,
-        ChangeDisappearing = 1,
-        Appearing = 2,
-        Disappearing = 3,
-        Changing = 4
+        Disappearing = 3
     }
 
     public class LayoutTransition : Java.Lang.Object

@@ -78,28 +78,6 @@ namespace Android.OS
             }
 
             public override void Post(SendOrPostCallback callback, object state) => _looper.Post(() => callback(state));
-
-            public override void Send(SendOrPostCallback callback, object state)
-            {
-                if (_looper.IsCurrentThread)
-                {
-                    callback(state);
-                }
-                else
-                {
-                    using (var done = new ManualResetEventSlim())
-                    {
-                        _looper.Post(() =>
-                        {
-                            callback(state);
-                            done.Set();
-                        });
-                        done.Wait();
-                    }
-                }
-            }
-
-            public override SynchronizationContext CreateCopy() => this;
         }
     }
 }

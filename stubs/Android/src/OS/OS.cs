@@ -6,9 +6,7 @@ namespace Android.OS
 {
     public enum BuildVersionCodes
     {
-        M = 23,
         N = 24,
-        O = 26,
         P = 28
     }
 

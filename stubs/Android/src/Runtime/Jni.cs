@@ -19,10 +19,7 @@ namespace Java.Interop
 
     public enum JniObjectReferenceType
     {
-        Invalid = 0,
-        Local = 1,
-        Global = 2,
-        WeakGlobal = 3
+        Invalid = 0
     }
 
     public struct JniObjectReference
@@ -83,10 +80,7 @@ namespace Java.Interop
     {
         public JavaTypeParametersAttribute(string[] typeParameters)
         {
-            TypeParameters = typeParameters;
         }
-
-        public string[] TypeParameters { get; }
     }
 
     public sealed class JniType

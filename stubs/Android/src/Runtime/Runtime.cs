@@ -6,8 +6,7 @@ namespace Android.Runtime
     public enum JniHandleOwnership
     {
         DoNotTransfer = 0,
-        TransferLocalRef = 1,
-        TransferGlobalRef = 2
+        TransferLocalRef = 1
     }
 
     public interface IJavaObject

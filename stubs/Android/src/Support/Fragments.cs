@@ -64,10 +64,6 @@ namespace Android.Support.V4.App
         {
         }
 
-        public virtual void OnHiddenChanged(bool hidden)
-        {
-        }
-
         internal void PerformAdd(FragmentActivity activity, FragmentManager manager, ViewGroup container)
         {
             Activity = activity;
@@ -142,7 +138,6 @@ namespace Android.Support.V4.App
             {
                 View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
             }
-            OnHiddenChanged(hidden);
         }
     }
 
@@ -164,8 +159,6 @@ namespace Android.Support.V4.App
         {
             _activity = activity;
         }
-
-        public IList<Fragment> Fragments => _fragments.ToList();
 
         internal IEnumerable<Fragment> AllFragments => _fragments.SelectMany(f => new[] { f }.Concat(f.AllFragments)).ToList();
 

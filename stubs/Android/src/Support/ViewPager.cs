@@ -16,9 +16,6 @@ namespace Android.Support.V4.View
 
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1;
-        public const int PositionNone = -2;
-
         internal event Action Changed;
 
         public abstract int Count { get; }
@@ -34,8 +31,6 @@ namespace Android.Support.V4.View
         public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
         {
         }
-
-        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
 
         public virtual void NotifyDataSetChanged() => Changed?.Invoke();
     }
@@ -187,8 +182,7 @@ namespace Android.Support.V4.View
             }
             foreach (var page in _pages.ToList())
             {
-                if (page.Key >= _adapter.Count || _adapter.GetItemPosition(page.Value) == PagerAdapter.PositionNone
-                    || Math.Abs(page.Key - _currentItem) > OffscreenPageLimit)
+                if (page.Key >= _adapter.Count || Math.Abs(page.Key - _currentItem) > OffscreenPageLimit)
                 {
                     _pages.Remove(page.Key);
                     _adapter.DestroyItem(this, page.Key, page.Value);

@@ -124,9 +124,6 @@ namespace Android.Text.Style
     {
         public ForegroundColorSpan(Color color)
         {
-            Color = color;
         }
-
-        public Color Color { get; }
     }
 }

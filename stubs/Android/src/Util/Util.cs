@@ -21,8 +21,6 @@ namespace Android.Util
     {
         public int WidthPixels { get; set; }
 
-        public int HeightPixels { get; set; }
-
         public float Density { get; set; }
     }
 

@@ -151,10 +151,6 @@ namespace Android.Views
 
         public int PaddingBottom { get; private set; }
 
-        public int ScrollX { get; private set; }
-
-        public int ScrollY { get; private set; }
-
         public float Alpha { get; set; } = 1;
 
         public float ScaleX { get; set; } = 1;
@@ -200,8 +196,6 @@ namespace Android.Views
 
         public virtual void ScrollTo(int x, int y)
         {
-            ScrollX = x;
-            ScrollY = y;
         }
 
         #endregion
@@ -420,13 +414,6 @@ namespace Android.Views
 
             public int Height { get; set; }
         }
-
-        public class MarginLayoutParams : LayoutParams
-        {
-            public MarginLayoutParams(int width, int height) : base(width, height)
-            {
-            }
-        }
     }
 
     public enum MotionEventActions
@@ -511,11 +498,13 @@ namespace Android.Views
 
     public class Window : Java.Lang.Object
     {
-        public WindowManagerFlags Flags { get; private set; }
+        public void AddFlags(WindowManagerFlags flags)
+        {
+        }
 
-        public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
-
-        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
+        public void ClearFlags(WindowManagerFlags flags)
+        {
+        }
 
         public void SetStatusBarColor(Color color)
         {
@@ -543,12 +532,9 @@ namespace Android.Views.Animations
 {
     public class Animation : Java.Lang.Object
     {
-        internal Animation(string name)
+        internal Animation()
         {
-            Name = name;
         }
-
-        public string Name { get; }
     }
 
     public static class AnimationUtils
@@ -557,7 +543,7 @@ namespace Android.Views.Animations
         {
             var name = Platform.ResourceName(id, "Animation");
             Platform.ResourceFile("anim", name);
-            return new Animation(name);
+            return new Animation();
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for Android.Webkit: a WebView that renders nothing. It keeps its URL, history and HTML (given, or fetched
-// for an http(s) page while the device is online, with the cookies of CookieManager), calls its clients as a page
-// loads (started, progress 100, finished), and follows a link the reader taps in the HTML.
+// for an http(s) page on this machine while the device is online, with the cookies of CookieManager; another host
+// answers as unreachable), calls its clients as a page loads (started, progress 100, finished), and follows a link
+// the reader taps in the HTML.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -151,7 +152,7 @@ namespace Android.Webkit
         private void Load(string url)
         {
             Looper.MainLooper.Post(() => _client.OnPageStarted(this, url, null));
-            if (Html != null || !url.StartsWith("http") || !App.DeviceState.IsOnline)
+            if (Html != null || !url.StartsWith("http") || !App.DeviceState.IsOnline || !new Uri(url).IsLoopback)
             {
                 Looper.MainLooper.Post(() => Finished(url));
                 return;

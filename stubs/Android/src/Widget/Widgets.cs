@@ -102,8 +102,6 @@ namespace Android.Widget
 
         public sealed class BufferType : Java.Lang.Object
         {
-            public static BufferType Normal { get; } = new BufferType();
-
             public static BufferType Spannable { get; } = new BufferType();
         }
     }
@@ -152,7 +150,7 @@ namespace Android.Widget
                 if (_checked != value)
                 {
                     _checked = value;
-                    CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+                    CheckedChange?.Invoke(this, new CheckedChangeEventArgs());
                 }
             }
         }
@@ -172,12 +170,6 @@ namespace Android.Widget
 
         public class CheckedChangeEventArgs : EventArgs
         {
-            public CheckedChangeEventArgs(bool isChecked)
-            {
-                IsChecked = isChecked;
-            }
-
-            public bool IsChecked { get; }
         }
     }
 
@@ -223,8 +215,6 @@ namespace Android.Widget
         /// </summary>
         public string ImageUrl { get; set; }
 
-        public Color? ColorFilter { get; private set; }
-
         public virtual void SetImageResource(int resId)
         {
             var name = Platform.ResourceName(resId, "Drawable");
@@ -233,9 +223,13 @@ namespace Android.Widget
             ImageUrl = null;
         }
 
-        public void SetColorFilter(Color color) => ColorFilter = color;
+        public void SetColorFilter(Color color)
+        {
+        }
 
-        public void ClearColorFilter() => ColorFilter = null;
+        public void ClearColorFilter()
+        {
+        }
 
         public override string ScreenText => ImageUrl ?? ImageResourceName;
     }
@@ -319,7 +313,7 @@ namespace Android.Widget
 
         public Orientation Orientation { get; set; }
 
-        public new class LayoutParams : MarginLayoutParams
+        public new class LayoutParams : ViewGroup.LayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height)
             {
