@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Ixrerex.DataSource;
@@ -51,21 +50,14 @@ namespace Ixrerex.Tests
 
                 Assert.Contains("start ActivityWebView", phone.Run("tap textTitle"));
                 phone.Run("tap nav_close");
-                var articles = Path.Combine(TestSetup.ApiDataFolder, "articles.json");
-                var current = File.ReadAllText(articles);
-                try
+                TestSetup.WithApiData("articles.json", current => "[{\"id\":1100,\"age\":0,\"title\":\"Gdańsk: Nowa linia tramwajowa\",\"shortTitle\":\"Nowa linia tramwajowa\",\"url\":\"/artykul/1100\","
+                    + "\"city\":[\"Gdańsk\"],\"terc\":[\"2261011\"],\"simc\":[],\"categories\":[\"Wiadomości\"],\"sourceId\":\"2001\"}," + current.TrimStart().Substring(1), () =>
                 {
-                    File.WriteAllText(articles, "[{\"id\":1100,\"age\":0,\"title\":\"Gdańsk: Nowa linia tramwajowa\",\"shortTitle\":\"Nowa linia tramwajowa\",\"url\":\"/artykul/1100\","
-                        + "\"city\":[\"Gdańsk\"],\"terc\":[\"2261011\"],\"simc\":[],\"categories\":[\"Wiadomości\"],\"sourceId\":\"2001\"}," + current.TrimStart().Substring(1));
                     Assert.Contains("imageSettingsSetup", phone.Run("tap TextViewTitle", "screen"));
                     Assert.Contains("#textTitle TextView \"Nowa linia tramwajowa\"", phone.Run("swipe ViewPager left", "screen"));
                     Assert.Contains("/artykul/1100?", phone.Run("tap textTitle", "screen"));
                     phone.Run("tap nav_close");
-                }
-                finally
-                {
-                    File.WriteAllText(articles, current);
-                }
+                });
 
                 Assert.Contains("#WrapperNoConnectionView", phone.Run("network off", "tap TextViewTitle", "screen"));
                 Assert.Contains("#WrapperArticles", phone.Run("network on", "tap ButtonRefresh", "screen"));
@@ -136,14 +128,13 @@ namespace Ixrerex.Tests
             }
         }
 
+        private static string NewerVersion(string version) => version.Replace("\"versionCode\": \"1\"", "\"versionCode\": \"2\"");
+
         [Fact]
         public void ANewerVersionOnTheBackEndForcesTheUpdateScreen()
         {
-            var version = Path.Combine(TestSetup.ApiDataFolder, "version.json");
-            var current = File.ReadAllText(version);
-            try
+            TestSetup.WithApiData("version.json", NewerVersion, () =>
             {
-                File.WriteAllText(version, current.Replace("\"versionCode\": \"1\"", "\"versionCode\": \"2\""));
                 using (var phone = new Phone())
                 {
                     var update = phone.Screen();
@@ -152,44 +143,30 @@ namespace Ixrerex.Tests
                     Assert.Contains("#app_update_button Button \"AKTUALIZUJ\"", update);
                     Assert.Contains("intent VIEW market://details?id=pl.nordaza.ixrerex.wiadomosci", phone.Run("tap app_update_button"));
                 }
-            }
-            finally
-            {
-                File.WriteAllText(version, current);
-            }
+            });
         }
 
         [Fact]
         public void AfterALongAbsenceTheNewsReloadOrWithoutConsentTheConsentSheetOrForANewerVersionTheUpdateShows()
         {
-            var version = Path.Combine(TestSetup.ApiDataFolder, "version.json");
-            var current = File.ReadAllText(version);
-            try
+            using (var phone = new Phone())
             {
-                using (var phone = new Phone())
-                {
-                    phone.ToMain(1);
-                    phone.Run("swipe ViewPager left", "background");
-                    Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
-                    Assert.Contains("imageSettingsSetup", phone.Run("foreground", "screen"));
+                phone.ToMain(1);
+                phone.Run("swipe ViewPager left", "background");
+                Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
+                Assert.Contains("imageSettingsSetup", phone.Run("foreground", "screen"));
 
-                    phone.Run("background");
-                    Settings.Instance.SetRodoAccepted(false);
-                    Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
-                    Assert.Contains("start ActivityRodo", phone.Run("foreground"));
-                }
-                using (var phone = new Phone())
-                {
-                    phone.ToMain(1);
-                    phone.Run("background");
-                    Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
-                    File.WriteAllText(version, current.Replace("\"versionCode\": \"1\"", "\"versionCode\": \"2\""));
-                    Assert.Contains("start ActivityAppUpdate", phone.Run("foreground"));
-                }
+                phone.Run("background");
+                Settings.Instance.SetRodoAccepted(false);
+                Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
+                Assert.Contains("start ActivityRodo", phone.Run("foreground"));
             }
-            finally
+            using (var phone = new Phone())
             {
-                File.WriteAllText(version, current);
+                phone.ToMain(1);
+                phone.Run("background");
+                Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
+                TestSetup.WithApiData("version.json", NewerVersion, () => Assert.Contains("start ActivityAppUpdate", phone.Run("foreground")));
             }
         }
 

@@ -22,6 +22,24 @@ namespace Ixrerex.Tests
 
         public static string ApiUrl { get; private set; }
 
+        /// <summary>
+        /// Runs the action while the back end's data file holds the changed text, then puts the file back.
+        /// </summary>
+        public static void WithApiData(string name, Func<string, string> change, Action action)
+        {
+            var file = Path.Combine(ApiDataFolder, name);
+            var current = File.ReadAllText(file);
+            try
+            {
+                File.WriteAllText(file, change(current));
+                action();
+            }
+            finally
+            {
+                File.WriteAllText(file, current);
+            }
+        }
+
         [ModuleInitializer]
         public static void Initialize()
         {
