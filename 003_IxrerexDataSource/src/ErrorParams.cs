@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Ixrerex.DataSource
 {
     /// <summary>
-    /// The context sent with an error report.
+    /// The context sent with an error report. A key added again keeps both values, the earlier ones joined with "; ".
     /// </summary>
     public class ErrorParams
     {
@@ -11,7 +11,7 @@ namespace Ixrerex.DataSource
 
         public void AddErrorParams(string key, string value)
         {
-            _params.Add(key, value);
+            _params[key] = _params.TryGetValue(key, out var previous) ? previous + "; " + value : value;
         }
 
         public IDictionary<string, string> ToDictionary() => new Dictionary<string, string>(_params);

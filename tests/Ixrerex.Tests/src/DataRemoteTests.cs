@@ -76,6 +76,18 @@ namespace Ixrerex.Tests
                 File.WriteAllText(category, saved);
             }
 
+            Environment.SetEnvironmentVariable("IXREREX_API_URL", "http://127.0.0.1:1");
+            try
+            {
+                var consent = await DIProvider.ModuleRodoAcceptance.ProvideRemoteRepository().QueryAsync(DIProvider.ModuleRodoAcceptance.ProvideRemoteSpecification(), new RodoAcceptanceRequestParamsBundle(new RodoAcceptance(true, true), "id-1"));
+                Assert.Equal(DataResponseStatusCode.UnknownError, consent.Status.Code);
+                Assert.Contains(DeviceState.TakeLog(), line => line.StartsWith("AppCenter.Crashes") && line.Contains("RodoAcceptanceStatus=pp_an: True; pp_pr: True"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IXREREX_API_URL", TestSetup.ApiUrl);
+            }
+
             var nothing = await DIProvider.ModuleCity.ProvideRemoteRepository().QueryAsync(DIProvider.ModuleCity.ProvideRemoteSpecification(), new CityRequestParamsBundle("Xyzzy", CityTypes));
             Assert.Equal(DataResponseStatusCode.NoData, nothing.Status.Code);
         }
