@@ -49,11 +49,12 @@ namespace Ixrerex.Droid
             if (lines > 0)
             {
                 SetLines(lines);
+                this.Visibility = ViewStates.Visible;
             }
             else
             {
                 // When not even one line fits, the view is hidden instead of showing clipped text.
-                // It keeps its space in the layout.
+                // It keeps its space in the layout and shows again once a line fits.
                 this.Visibility = ViewStates.Invisible;
             }
         }

@@ -166,7 +166,7 @@ namespace Ixrerex.Droid
         private void PopulateView()
         {
             int widthPadding = UtilsDimensions.ConvertDpToPixels(Resources, Margin);
-            if (_data.Count >= MinArticlesToScrollMode)
+            if (_data?.Count >= MinArticlesToScrollMode)
             {
                 // From 30 articles on, each bar has a fixed width of 1/30 of the usable width and
                 // the strip scrolls. Below that, all bars fit on screen.
@@ -176,7 +176,7 @@ namespace Ixrerex.Droid
             {
                 // For example, a 1080 px screen with 32 px padding and 9 articles gives (1080 -
                 // 64) / 10 = 101 px per bar.
-                _articleBarWidth = (Resources.DisplayMetrics.WidthPixels - 2 * widthPadding) / (_data.Count + 1); //one is for enqueued next item ;
+                _articleBarWidth = (Resources.DisplayMetrics.WidthPixels - 2 * widthPadding) / ((_data?.Count ?? 0) + 1); //one is for enqueued next item ;
             }
 
                 StatusWrapper.RemoveAllViews();
@@ -251,7 +251,7 @@ namespace Ixrerex.Droid
             }
 
             var _data = this._data;
-            if (_data.Count < MinArticlesToScrollMode)
+            if ((_data?.Count ?? 0) < MinArticlesToScrollMode)
             {
                 return;
             }

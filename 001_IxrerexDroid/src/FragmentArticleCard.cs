@@ -182,12 +182,12 @@ namespace Ixrerex.Droid
             var publishedString = isUpdated ? "Zaktualizowano" : "Dodano";
 
             var returnString = "";
-            // Only the hours component is shown, without days, so 26 hours reads "2 godz.".
+            // Whole hours are counted over days too, so 26 hours reads "26 godz.".
             // Anything under a minute, including a negative age from a future timestamp, reads "1
             // min.".
-            if (differenceTimestamp.Hours >= 1)
+            if (differenceTimestamp.TotalHours >= 1)
             {
-                returnString = $"{publishedString} <font color=\"#ff0b9d\">{differenceTimestamp.Hours} godz.</font> temu";
+                returnString = $"{publishedString} <font color=\"#ff0b9d\">{(int)differenceTimestamp.TotalHours} godz.</font> temu";
             }
             else if (differenceTimestamp.Minutes < 1)
             {

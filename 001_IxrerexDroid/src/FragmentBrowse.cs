@@ -226,7 +226,7 @@ namespace Ixrerex.Droid
                 // Tapping the toolbar title refreshes the current category list and scrolls it to
                 // the top.
                 _toolbarTitle.Click += (c, e) => {
-                    var fragment = _adapterBrowse.GetFragmentAtIndex(_viewPager.CurrentItem);
+                    var fragment = _adapterBrowse?.GetFragmentAtIndex(_viewPager.CurrentItem);
                     fragment?.ScrollToTopAndRefresh();
                 };
             }

@@ -9,6 +9,8 @@ using Android.Support.V7.Widget;
 using Ixrerex.Logic;
 using Ixrerex.DataSource;
 using System.Collections.Generic;
+using Android.OS;
+using Newtonsoft.Json;
 
 namespace Ixrerex.Droid
 {
@@ -18,6 +20,7 @@ namespace Ixrerex.Droid
     /// </summary>
     public class FragmentBrowseList : FragmentBase<PresenterBrowseList>, IViewBrowseList, SwipeRefreshLayout.IOnRefreshListener
     {
+        const string CategoryBundle = "CATEGORY_BUNDLE";
         const string NoDataDescriptionText = "Brak wiadomości z tej kategorii.\nPrzeglądaj inne kategorie 🙏";
         /// <summary>
         /// Not used in the code shown.
@@ -43,14 +46,17 @@ namespace Ixrerex.Droid
         public override int LayoutId => Resource.Layout.fragmentBrowseList;
 
         /// <summary>
-        /// Presenter and category are set directly instead of through arguments, so they are null
-        /// after the system recreates the fragment.
+        /// Presenter and category are set directly; the category also goes into the arguments, so
+        /// a fragment the system recreates gets it back there and the presenter from the browse
+        /// screen that holds it.
         /// </summary>
         public static FragmentBrowseList NewInstance(IPresenterBrowse presenterBrowse, Category category)
         {
             var fragment = new FragmentBrowseList();
             fragment._presenterBrowse = presenterBrowse;
             fragment._category = category;
+            fragment.Arguments = new Bundle();
+            fragment.Arguments.PutString(CategoryBundle, JsonConvert.SerializeObject(category));
 
             return fragment;
         }
@@ -62,6 +68,8 @@ namespace Ixrerex.Droid
             var presenter = new PresenterBrowseList(interactor, routing, this);
             interactor.Presenter = presenter;
 
+            _category = _category ?? JsonConvert.DeserializeObject<Category>(Arguments.GetString(CategoryBundle));
+            _presenterBrowse = _presenterBrowse ?? (ParentFragment as FragmentBrowse)?.Presenter;
             presenter.SetCategory(_category);
             presenter.SetPresenterBrowse(_presenterBrowse);
 

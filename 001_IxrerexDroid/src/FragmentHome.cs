@@ -646,8 +646,15 @@ namespace Ixrerex.Droid
         {
             var interceptTouch = false;            
 
-            // abort current drag for this dragHelper
-            viewDragHelper.Cancel();
+            if (e.Action == MotionEventActions.Cancel || e.Action == MotionEventActions.Up)
+            {
+                // abort current drag for this dragHelper
+                viewDragHelper.Cancel();
+            }
+            else
+            {
+                interceptTouch = viewDragHelper.ShouldInterceptTouchEvent(e);
+            }
 
             return interceptTouch || base.OnInterceptTouchEvent(e);
         }

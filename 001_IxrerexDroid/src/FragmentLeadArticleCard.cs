@@ -40,6 +40,9 @@ namespace Ixrerex.Droid
             _textTitle.Text = _title;
 
             _buttonSettings = _view.FindViewById(Resource.Id.imageSettingsSetup) as LinearLayout;
+            // A card the system recreated has no home view from NewInstance: it is the home
+            // fragment whose pager holds the card.
+            _viewHome = _viewHome ?? ParentFragment as IViewHome;
             // The listener check stops the same handler from being attached twice when the view is
             // created again.
             if (!_buttonSettings.HasOnClickListeners)

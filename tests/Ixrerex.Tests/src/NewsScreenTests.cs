@@ -178,7 +178,9 @@ namespace Ixrerex.Tests
                 phone.Run("invoke SetBackdoorParam PrepareSplashToShowMainScreen", "tap go_to_application_button", "tap activity_city_select_button_add");
                 Assert.Matches("\"Miejscowości\"[\\s\\S]*\"Malbork\"", phone.Run("type editTextSearchCity ma", "screen"));
                 phone.Run("back", "tap layout_city_select_cell_checkbox 1", "invoke SetBackdoorParam PrepareSampleHomeArticlesData", "invoke SetBackdoorParam PrepareSampleBrowseData");
-                Assert.Contains("#textTitle TextView \"Tytuł artykułu.\"", phone.Run("tap activity_city_select_button_submit", "swipe ViewPager left", "screen"));
+                var card = phone.Run("tap activity_city_select_button_submit", "swipe ViewPager left", "screen");
+                Assert.Contains("#textTitle TextView \"Tytuł artykułu.\"", card);
+                Assert.Matches("#textTime TextView \"Dodano \\d{3,} godz. temu\"", card);
                 Assert.Contains("#browse_list_cell_title TextView \"Tytuł artykułu.\"", phone.Run("tap navigation_browse", "screen"));
             }
         }

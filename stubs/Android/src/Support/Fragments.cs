@@ -30,7 +30,11 @@ namespace Android.Support.V4.App
 
         public FragmentManager FragmentManager { get; private set; }
 
-        public FragmentManager ChildFragmentManager => _childFragmentManager ?? (_childFragmentManager = new FragmentManager(Activity));
+        public FragmentManager ChildFragmentManager => _childFragmentManager ?? (_childFragmentManager = new FragmentManager(Activity, this));
+
+        public Fragment ParentFragment { get; private set; }
+
+        public Bundle Arguments { get; set; }
 
         public bool IsAdded { get; private set; }
 
@@ -68,6 +72,7 @@ namespace Android.Support.V4.App
         {
             Activity = activity;
             FragmentManager = manager;
+            ParentFragment = manager.Parent;
             Container = container;
             IsAdded = true;
             OnCreate(null);
@@ -155,10 +160,13 @@ namespace Android.Support.V4.App
         private readonly FragmentActivity _activity;
         private readonly List<Fragment> _fragments = new List<Fragment>();
 
-        internal FragmentManager(FragmentActivity activity)
+        internal FragmentManager(FragmentActivity activity, Fragment parent = null)
         {
             _activity = activity;
+            Parent = parent;
         }
+
+        internal Fragment Parent { get; }
 
         internal IEnumerable<Fragment> AllFragments => _fragments.SelectMany(f => new[] { f }.Concat(f.AllFragments)).ToList();
 

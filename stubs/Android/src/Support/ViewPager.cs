@@ -333,6 +333,11 @@ namespace Android.Support.V4.Widget
         {
         }
 
+        /// <summary>
+        /// The device taps views directly and never drags, so there is no drag to take over.
+        /// </summary>
+        public bool ShouldInterceptTouchEvent(MotionEvent ev) => false;
+
         public void ProcessTouchEvent(MotionEvent ev)
         {
         }

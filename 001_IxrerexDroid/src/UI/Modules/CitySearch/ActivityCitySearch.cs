@@ -118,9 +118,8 @@ namespace Ixrerex.Droid.UI.Modules.CitySearch
                 string phrase = e.Text.ToString();
                 _buttonClearText.Visibility = phrase != "" ? ViewStates.Visible : ViewStates.Gone;
                 Presenter.OnChangeSearchText(phrase);
-                // Assumes SetItemListData has already created the adapter; text typed before the
-                // first data arrives would reach a null adapter.
-                _adapterCitySearch.ChangeSearchPhrase(phrase);
+                // Text typed before the first data arrives has no adapter to reach yet.
+                _adapterCitySearch?.ChangeSearchPhrase(phrase);
             };
 
             _buttonLocation = FindViewById<ImageView>(Resource.Id.buttonLocation);
