@@ -104,7 +104,7 @@ namespace Ixrerex.Logic
             {
                 return $"{typeLabel}, {province}";
             }
-            else if (commune.Contains(city.Name) && typeLabel != "wieś")
+            else if (city.Commune?.Name == city.Name && typeLabel != "wieś")
             {
                 return $"{typeLabel}, {province}";
             }

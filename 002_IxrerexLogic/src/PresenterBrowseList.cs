@@ -50,7 +50,7 @@ namespace Ixrerex.Logic
 
             NordaZa.EventBus.Instance.Subscribe<PresenterHome>(this, EventChannel.GoToHomeScreenAfterBackFromBackgroundMode, (sender) =>
             {
-                UpdateView();
+                OnRefreshRequested();
                 View.ScrollListToBeginning(false);
             });
         }

@@ -227,6 +227,13 @@ namespace Ixrerex.Logic
                 ClearView();
 
                 DataResponse<City> response = await Interactor.GetCityDataAsync(phrase);
+                // An answer for a phrase that has since changed is dropped; the current phrase
+                // shows its own answer, or the empty list.
+                if (phrase != _phrase)
+                {
+                    return;
+                }
+
                 switch (response.Status.Code)
                 {
                     case DataResponseStatusCode.Success:
@@ -271,6 +278,7 @@ namespace Ixrerex.Logic
 
         private void ShowEmptyListView()
         {
+            View.ShowLoading(false);
             View.ShowInfoView(true);
             View.ShowListView(false);
             View.ShowErrorView(false);

@@ -65,6 +65,12 @@ namespace Ixrerex.Logic
 
             var citiesByPhrase = await Interactor.GetCityDataAsync(phrase);
 
+            // An answer for a phrase that has since changed is dropped.
+            if (phrase != _phrase)
+            {
+                return;
+            }
+
             // Any other status code leaves the list as it is.
             switch (citiesByPhrase.Status.Code)
             {

@@ -79,12 +79,21 @@ namespace Ixrerex.Tests
             Assert.False((bool)viewFake.Calls("ShowSubmitButton").Last()[0]);
         }
 
+        private static bool Lists(object[] call, string town) => ((IList<ItemListData>)call[0]).Any(i => (i.Data as City)?.Name == town);
+
         [Fact]
-        public async Task CitySearchSearchesAPhraseOnceAfterTheTypingPause()
+        public async Task CitySearchSearchesAPhraseOnceAfterTheTypingPauseAndDropsALateAnswer()
         {
             await StoreTowns(towns => { });
+            var interactor = new InteractorCitySearch();
+            var held = new TaskCompletionSource<bool>();
+            var gated = Fake.Of<IInteractorCitySearch>(out var interactorFake);
+            interactorFake.Answers["GetSelectedCityDataAsync"] = args => interactor.GetSelectedCityDataAsync();
+            interactorFake.Answers["GetCityDataAsync"] = args => (string)args[0] == "gdy"
+                ? held.Task.ContinueWith(t => interactor.GetCityDataAsync("gdy")).Unwrap()
+                : interactor.GetCityDataAsync((string)args[0]);
             var view = Fake.Of<IViewCitySearch>(out var viewFake);
-            var presenter = new PresenterCitySearch(new InteractorCitySearch(), Fake.Of<IRoutingCitySearch>(out _), view, isAndroid: true);
+            var presenter = new PresenterCitySearch(gated, Fake.Of<IRoutingCitySearch>(out _), view, isAndroid: true);
             presenter.UpdateView();
             viewFake.WaitFor("SetCounter");
             presenter.OnChangeSearchText("kartu");
@@ -92,6 +101,14 @@ namespace Ixrerex.Tests
             viewFake.WaitFor("SetItemListData", where: c => ((IList<ItemListData>)c[0]).Count > 0);
             Thread.Sleep(700);
             Assert.Single(viewFake.Calls("SetItemListData"), c => ((IList<ItemListData>)c[0]).Count > 0);
+
+            presenter.OnChangeSearchText("gdy");
+            interactorFake.WaitFor("GetCityDataAsync", where: c => (string)c[0] == "gdy");
+            presenter.OnChangeSearchText("sopot");
+            viewFake.WaitFor("SetItemListData", where: c => Lists(c, "Sopot"));
+            held.SetResult(true);
+            Thread.Sleep(500);
+            Assert.True(Lists(viewFake.Calls("SetItemListData").Last(), "Sopot"));
         }
 
         [Fact]

@@ -151,10 +151,11 @@ namespace Ixrerex.Tests
         {
             using (var phone = new Phone())
             {
-                phone.ToMain(1);
-                phone.Run("swipe ViewPager left", "background");
+                phone.ToMain(1, 2, 3);
+                phone.Run("swipe ViewPager left", "tap navigation_browse", "scroll recyclerArticle 2", "background");
                 Settings.Instance.SetGoToBackgroundModeTimestamp(DateTime.Now.ToUnixTimestamp() - 3600);
                 Assert.Contains("imageSettingsSetup", phone.Run("foreground", "screen"));
+                Assert.Equal(20, Rows(phone.Run("tap navigation_browse", "screen")));
 
                 phone.Run("background");
                 Settings.Instance.SetRodoAccepted(false);

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Ixrerex.Tests
@@ -13,6 +14,7 @@ namespace Ixrerex.Tests
                 Assert.StartsWith("== ActivityRodo ==", screen);
                 Assert.Contains("#rodo_info WebView html links: regulaminie aplikacji | polityce prywatności", screen);
                 Assert.Contains("#go_to_application_button Button \"Przejdź do aplikacji\"", screen);
+                Assert.Single(Regex.Matches(phone.Run("tap close_button"), "start ActivityCitySelect"));
             }
         }
 
