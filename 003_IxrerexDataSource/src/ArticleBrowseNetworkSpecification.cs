@@ -58,10 +58,10 @@ namespace Ixrerex.DataSource
                     // The request parameters go with the report so a failed page can be
                     // reproduced.
                     errorParams.AddErrorParams("ArticleBrowseNetworkSpecification", "GetResultsAsync");
-                    errorParams.AddErrorParams("terc", _articleBrowseRequestParams.Terc);
-                    errorParams.AddErrorParams("simc", _articleBrowseRequestParams.Simc);
-                    errorParams.AddErrorParams("category", _articleBrowseRequestParams.Category);
-                    errorParams.AddErrorParams("page", _articleBrowseRequestParams.Page.ToString());
+                    errorParams.AddErrorParams("terc", _articleBrowseRequestParams?.Terc);
+                    errorParams.AddErrorParams("simc", _articleBrowseRequestParams?.Simc);
+                    errorParams.AddErrorParams("category", _articleBrowseRequestParams?.Category);
+                    errorParams.AddErrorParams("page", _articleBrowseRequestParams?.Page.ToString());
                     helperErrorSender.SendError(errorParams, error);
                 }
             }

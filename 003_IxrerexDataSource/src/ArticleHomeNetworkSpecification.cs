@@ -69,9 +69,9 @@ namespace Ixrerex.DataSource
 
                     ErrorParams errorParams = new ErrorParams();
                     errorParams.AddErrorParams("ArticleHomeNetworkSecification", "GetResultsAsync");
-                    errorParams.AddErrorParams("terc", _articleHomeRequestParams.Terc);
-                    errorParams.AddErrorParams("simc", _articleHomeRequestParams.Simc);
-                    errorParams.AddErrorParams("requestTimestamp", _articleHomeRequestParams.RequestTimestamp);
+                    errorParams.AddErrorParams("terc", _articleHomeRequestParams?.Terc);
+                    errorParams.AddErrorParams("simc", _articleHomeRequestParams?.Simc);
+                    errorParams.AddErrorParams("requestTimestamp", _articleHomeRequestParams?.RequestTimestamp);
                     errorParams.AddErrorParams("page", page.ToString());
 
                     helperErrorSender.SendError(errorParams, e);

@@ -25,6 +25,11 @@ namespace Ixrerex.DataSource
                     // UnknownError.
                     ApiResult<Category> apiResult = await HelperApiRetry<Category>.RetryOnExceptionAsync(() => api.GetCategoryDataAsync(), 3, 100);
                     dataResponse.Data = apiResult.Data;
+                    // An answer without data has no categories to replace the stored ones with.
+                    if (apiResult.Data == null)
+                    {
+                        dataResponse.Status.Code = DataResponseStatusCode.NoData;
+                    }
                 }
                 catch (Exception e)
                 {

@@ -40,6 +40,11 @@ namespace Ixrerex.DataSource
                             dataResponse.Status.Code = DataResponseStatusCode.NoData;
                         }
                     }
+                    else
+                    {
+                        // An answer without data found nothing either.
+                        dataResponse.Status.Code = DataResponseStatusCode.NoData;
+                    }
                 }
                 catch (ApiException e)
                 {

@@ -70,11 +70,16 @@ namespace Ixrerex.Tests
                 var error = await categories.QueryAsync(DIProvider.ModuleCategory.ProvideRemoteSpecification());
                 Assert.Equal(DataResponseStatusCode.UnknownError, error.Status.Code);
                 Assert.Contains(DeviceState.TakeLog(), line => line.StartsWith("AppCenter.Crashes"));
+                File.WriteAllText(category, "{}");
+                Assert.Equal(DataResponseStatusCode.NoData, (await categories.QueryAsync(DIProvider.ModuleCategory.ProvideRemoteSpecification())).Status.Code);
             }
             finally
             {
                 File.WriteAllText(category, saved);
             }
+
+            var noBundle = await DIProvider.ModuleArticle.ProvideHomeRemoteRepository().QueryAsync(DIProvider.ModuleArticle.ProvideHomeRemoteSpecification());
+            Assert.Equal(DataResponseStatusCode.UnknownError, noBundle.Status.Code);
 
             Environment.SetEnvironmentVariable("IXREREX_API_URL", "http://127.0.0.1:1");
             try
