@@ -291,8 +291,7 @@ namespace Ixrerex.Droid
 
                         // protect against negative index
                         _freezeScrollWindowLeftEdge = offsetInArticlesCollection > 1 ? offsetInArticlesCollection : 1 ;
-                        // 3 = RightDirectionOffset - LeftDirectionOffset
-                        _freezeScrollWindowRightEdge = _freezeScrollWindowLeftEdge + 3;
+                        _freezeScrollWindowRightEdge = _freezeScrollWindowLeftEdge + RightDirectionOffset - LeftDirectionOffset;
                     }
 
                     //prevent scrolling above limits

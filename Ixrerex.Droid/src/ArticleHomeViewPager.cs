@@ -94,7 +94,7 @@ namespace Ixrerex.Droid
             }
 
             // A page carrying this tag keeps zero left padding.
-            if (page.Tag != null && 123455511 == (int)page.Tag && page.PaddingLeft != 0)
+            if (page.Tag != null && FragmentLeadArticleCard.LeadCardViewId == (int)page.Tag && page.PaddingLeft != 0)
             {
                 page.SetPadding(0, 0, _pageMargin / PageMarginMultiplier, 0);
             }

@@ -76,7 +76,7 @@ namespace Ixrerex.Droid
                 // On API 24 and later the HTML is parsed with legacy mode and set as spannable, so
                 // the font colour survives; older versions take the plain string and lose the
                 // colour.
-                if ((int)Build.VERSION.SdkInt >= 24)
+                if (Build.VERSION.SdkInt >= Build.VERSION_CODES.N)
                 {
                     textTime.SetText(Android.Text.Html.FromHtml(GetProperPublishTimeFromArticle(_article), FromHtmlOptions.ModeLegacy), TextView.BufferType.Spannable);
                 } else

@@ -257,7 +257,7 @@ namespace Ixrerex.Droid
             Intent intent = new Intent(Activity, typeof(ActivityWebView));
             // Adds the android app marker as a query string, assuming the URL has no query
             // already.
-            intent.PutExtra("WEBVIEW_URL_BUNDLE", article.Url + "?aplikacja=android");
+            intent.PutExtra(ActivityWebView.WEBVIEW_URL_BUNDLE, article.Url + "?aplikacja=android");
             Activity.StartActivity(intent);
             Activity.OverridePendingTransition(Resource.Animation.slide_in_fade_in, 0);
         }

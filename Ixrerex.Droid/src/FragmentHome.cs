@@ -145,14 +145,14 @@ namespace Ixrerex.Droid
         public string GetAppVersionName()
         {
             PackageManager manager = Activity.PackageManager;
-            PackageInfo info = manager.GetPackageInfo(Activity.PackageName, (PackageInfoFlags)0);
+            PackageInfo info = manager.GetPackageInfo(Activity.PackageName, 0);
             return info.VersionName;
         }
 
         public string GetAppVersionCode()
         {
             PackageManager manager = Activity.PackageManager;
-            PackageInfo info = manager.GetPackageInfo(Activity.PackageName, (PackageInfoFlags)0);
+            PackageInfo info = manager.GetPackageInfo(Activity.PackageName, 0);
             return info.VersionCode.ToString();
         }
 
