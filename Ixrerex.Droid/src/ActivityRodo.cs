@@ -104,12 +104,10 @@ namespace Ixrerex.Droid
         /// </summary>
         public string GetRodoText()
         {
-            string text;
             using (StreamReader reader = new StreamReader(Assets.Open(RodoHtmlFile)))
             {
-                text = reader.ReadToEnd();
+                return reader.ReadToEnd();
             }
-            return text;
         }
 
 

@@ -79,12 +79,10 @@ namespace Ixrerex.Droid
 
         public string GetRodoText()
         {
-            string text;
             using (StreamReader reader = new StreamReader(Assets.Open(RodoHtmlFile)))
             {
-                text = reader.ReadToEnd();
+                return reader.ReadToEnd();
             }
-            return text;
         }
 
 

@@ -250,7 +250,6 @@ namespace Ixrerex.Droid
                 return;
             }
 
-            var _data = this._data;
             if ((_data?.Count ?? 0) < MinArticlesToScrollMode)
             {
                 return;
@@ -296,7 +295,7 @@ namespace Ixrerex.Droid
 
                     //prevent scrolling above limits
                     var maxScrollOffset = (float)StatusWrapper.Width;
-                    var minScrollOffset = (float)0;
+                    var minScrollOffset = 0f;
 
                     if (newScrollOffset < minScrollOffset)
                     {
@@ -344,7 +343,6 @@ namespace Ixrerex.Droid
 
                 _marker.OnViewPagerPageChanged(position, positionOffset);
 
-                View indicator = _marker.GetChildAt(position);
                 _indicator.ScrollToBar(position, positionOffset);
 
                 if (_listener != null)

@@ -47,8 +47,7 @@ namespace Ixrerex.Droid
         /// </summary>
         public static FragmentArticleCard NewInstance(Article article, IViewHome viewHome, IHelperImageLoader loader = null)
         {
-            var fragment = new FragmentArticleCard { _article = article, _viewHome = viewHome, _imageLoader = loader ?? new HelperImageLoader() };
-            return fragment;
+            return new FragmentArticleCard { _article = article, _viewHome = viewHome, _imageLoader = loader ?? new HelperImageLoader() };
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

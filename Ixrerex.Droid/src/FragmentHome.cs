@@ -536,7 +536,7 @@ namespace Ixrerex.Droid
                 // The close threshold is a fraction of the range. With a range of 2000 px and
                 // factor 0.5 the line is 1000: a slow release at 1200 settles to 2000 and closes,
                 // a release at 600 settles back to 0.
-                var finalPosition = (int)((float)dragToClose.GetDraggableRange() * DragToClose.HeightTresholdToClose);
+                var finalPosition = (int)(dragToClose.GetDraggableRange() * DragToClose.HeightTresholdToClose);
                 if (topBorderDraggableContainer > finalPosition)
                 {
                     mustToClose = true;

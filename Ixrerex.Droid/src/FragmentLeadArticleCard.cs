@@ -26,8 +26,7 @@ namespace Ixrerex.Droid
 
         public static FragmentLeadArticleCard NewInstance(string title, IViewHome viewHome)
         {
-            var fragment = new FragmentLeadArticleCard { _title = title, _viewHome = viewHome };
-            return fragment;
+            return new FragmentLeadArticleCard { _title = title, _viewHome = viewHome };
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)

@@ -100,7 +100,7 @@ namespace Ixrerex.Droid.UI.Adapters
 
                 case ItemListDataType.Header:
                     var viewHolderHeader = holder as ViewHolderCitySelectHeader;
-                    viewHolderHeader.HeaderText.Text = _data[position].Data.ToString() as string;
+                    viewHolderHeader.HeaderText.Text = _data[position].Data.ToString();
                     break;
             }
         }
@@ -111,13 +111,11 @@ namespace Ixrerex.Droid.UI.Adapters
             {
                 case CellTypeCity:
                     var cityView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.itemCitySelect, parent, false);
-                    var cityViewHolder = new ViewHolderCitySearch(cityView, OnCityCheckboxSelect);
-                    return cityViewHolder;
+                    return new ViewHolderCitySearch(cityView, OnCityCheckboxSelect);
 
                 case CellTypeHeader:
                     var headerView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.itemCitySelectHeader, parent, false);
-                    var headerViewHolder = new ViewHolderCitySelectHeader(headerView);
-                    return headerViewHolder;
+                    return new ViewHolderCitySelectHeader(headerView);
 
             }
 

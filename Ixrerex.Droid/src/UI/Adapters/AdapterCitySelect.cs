@@ -54,17 +54,17 @@ namespace Ixrerex.Droid.UI.Adapters
             {
                 case ItemListDataType.HeaderWithInfo:
                     var viewHolderHeaderWithInfo = holder as ViewHolderCitySelectHeaderWithInfo;
-                    viewHolderHeaderWithInfo.HeaderText.Text = _data[position].Data.ToString() as string;
+                    viewHolderHeaderWithInfo.HeaderText.Text = _data[position].Data.ToString();
                     break;
 
                 case ItemListDataType.Header:
                     var viewHolderHeader = holder as ViewHolderCitySelectHeader;
-                    viewHolderHeader.HeaderText.Text = _data[position].Data.ToString() as string;
+                    viewHolderHeader.HeaderText.Text = _data[position].Data.ToString();
                     break;
 
                 case ItemListDataType.Footer:
                     var viewHolderFooter = holder as ViewHolderCitySelectFooter;
-                    viewHolderFooter.FooterButton.Text = _data[position].Data.ToString() as string;
+                    viewHolderFooter.FooterButton.Text = _data[position].Data.ToString();
                     break;
 
                 case ItemListDataType.CitySelect:
@@ -86,25 +86,21 @@ namespace Ixrerex.Droid.UI.Adapters
             {
                 case CellTypeCity:
                     var cityView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.itemCitySelect, parent, false);
-                    var cityViewHolder = new ViewHolderCitySelect(cityView, OnCityCheckboxSelect);
-                    return cityViewHolder;
+                    return new ViewHolderCitySelect(cityView, OnCityCheckboxSelect);
 
                 case CellTypeHeaderWithInfo:
                     var headerWithInfoView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.itemCitySelectHeaderWithInfo, parent, false);
-                    var headerWithInfoViewHolder = new ViewHolderCitySelectHeaderWithInfo(headerWithInfoView);
-                    return headerWithInfoViewHolder;
+                    return new ViewHolderCitySelectHeaderWithInfo(headerWithInfoView);
 
                 case CellTypeHeader:
                     var headerView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.itemCitySelectHeader, parent, false);
-                    var headerViewHolder = new ViewHolderCitySelectHeader(headerView);
-                    return headerViewHolder;
+                    return new ViewHolderCitySelectHeader(headerView);
 
                 case CellTypeFooter:
                     var footerView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.itemCitySelectFooter, parent, false);
                     // The footer button resets the selection through the view; the position it
                     // passes is ignored.
-                    var footerViewHolder = new ViewHolderCitySelectFooter(footerView, SelectAllCities);
-                    return footerViewHolder;
+                    return new ViewHolderCitySelectFooter(footerView, SelectAllCities);
             }
 
             return null;
