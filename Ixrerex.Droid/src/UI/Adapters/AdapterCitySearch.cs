@@ -14,15 +14,14 @@ using Ixrerex.DataSource;
 using Ixrerex.Logic;
 using static Ixrerex.DataSource.String_Extensions;
 
-using ASRecyclerView = Android.Support.V7.Widget.RecyclerView;
-using RecyclerView = Android.Support.V7.Widget.RecyclerView.Adapter;
+using Android.Support.V7.Widget;
 
 namespace Ixrerex.Droid.UI.Adapters
 {
     /// <summary>
     /// List of search results with section headers; town names have the current phrase highlighted.
     /// </summary>
-    public class AdapterCitySearch : RecyclerView
+    public class AdapterCitySearch : RecyclerView.Adapter
     {
         //--------------------------------------------------------------------
         // MARK: Variables
@@ -35,7 +34,7 @@ namespace Ixrerex.Droid.UI.Adapters
         /// <summary>
         /// Null until the first text change; while null, titles are shown plain.
         /// </summary>
-        string _currentSearchPhase;
+        string _currentSearchPhrase;
 
         //--------------------------------------------------------------------
         // MARK: Contructors
@@ -57,7 +56,7 @@ namespace Ixrerex.Droid.UI.Adapters
         //--------------------------------------------------------------------
         // MARK: Overrides
 
-        public override void OnBindViewHolder(ASRecyclerView.ViewHolder holder, int position)
+        public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             var item = _data[position];
 
@@ -73,7 +72,7 @@ namespace Ixrerex.Droid.UI.Adapters
                     viewHolderCity.ItemCheckbox.Checked = city.IsSelected;
                     UpdateCheckBox(viewHolderCity.ItemCheckbox, city.IsSelected);
 
-                    if (_currentSearchPhase is null)
+                    if (_currentSearchPhrase is null)
                     {
                         viewHolderCity.ItemTitle.Text = city.Name;
                     }
@@ -84,7 +83,7 @@ namespace Ixrerex.Droid.UI.Adapters
                         // quoted, so "lodz" matches "Łódź" and regex characters match literally.
                         // The spans use offsets from the stripped name on the original text, so
                         // this assumes stripping keeps the string length.
-                        Pattern pattern = Pattern.Compile(Pattern.Quote(_currentSearchPhase.RemoveDiacritics()), RegexOptions.CaseInsensitive);
+                        Pattern pattern = Pattern.Compile(Pattern.Quote(_currentSearchPhrase.RemoveDiacritics()), RegexOptions.CaseInsensitive);
                         Matcher matcher = pattern.Matcher(city.Name.RemoveDiacritics());
 
                         // Highlights every match, not just the first. An empty phrase gives
@@ -105,7 +104,7 @@ namespace Ixrerex.Droid.UI.Adapters
             }
         }
 
-        public override ASRecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             switch (viewType)
             {
@@ -147,7 +146,7 @@ namespace Ixrerex.Droid.UI.Adapters
 
         public void ChangeSearchPhrase(string searchPhrase)
         {
-            _currentSearchPhase = searchPhrase;
+            _currentSearchPhrase = searchPhrase;
         }
 
         //--------------------------------------------------------------------

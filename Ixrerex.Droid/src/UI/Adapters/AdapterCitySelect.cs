@@ -5,15 +5,14 @@ using Android.Widget;
 using Ixrerex.DataSource;
 using Ixrerex.Logic;
 using Android.Views;
-using ASRecyclerView = Android.Support.V7.Widget.RecyclerView;
-using RecyclerView = Android.Support.V7.Widget.RecyclerView.Adapter;
+using Android.Support.V7.Widget;
 
 namespace Ixrerex.Droid.UI.Adapters
 {
     /// <summary>
     /// Town-selection list with plain headers, headers with info, a footer button, and town rows.
     /// </summary>
-    public class AdapterCitySelect : RecyclerView
+    public class AdapterCitySelect : RecyclerView.Adapter
     {
         //--------------------------------------------------------------------
         // MARK: Variables
@@ -46,7 +45,7 @@ namespace Ixrerex.Droid.UI.Adapters
         //--------------------------------------------------------------------
         // MARK: Overrides
 
-        public override void OnBindViewHolder(ASRecyclerView.ViewHolder holder, int position)
+        public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             var item = _data[position];
 
@@ -80,7 +79,7 @@ namespace Ixrerex.Droid.UI.Adapters
             }
         }
 
-        public override ASRecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             switch (viewType)
             {

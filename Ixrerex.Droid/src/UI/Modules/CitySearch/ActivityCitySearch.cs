@@ -385,8 +385,8 @@ namespace Ixrerex.Droid.UI.Modules.CitySearch
             _selectedCityCover.Visibility = ViewStates.Visible;
 
             _selectedCityCell.SetY(_recyclerViewCities.Top + originalCell.Top);
-            var LayoutParameters = _selectedCityCell.LayoutParameters;
-            LayoutParameters.Height = originalCell.Height;
+            var cellLayoutParameters = _selectedCityCell.LayoutParameters;
+            cellLayoutParameters.Height = originalCell.Height;
             // The cover's layout parameters are reused for the cell, so both get the row's height.
             _selectedCityCell.LayoutParameters = coverLayoutParameters;
             _selectedCityCell.Visibility = ViewStates.Visible;
