@@ -33,7 +33,7 @@ namespace Ixrerex.Logic
         /// </summary>
         public void SendPageViewStats()
         {
-            QuadeTra.QuadeTraManager.SendPageView("pv_ekran_aktualizacji");
+            QuadeTra.QuadeTraManager.SendPageView(Stats.EventName_PageView_AppUpdate);
         }
 
         public void SetVersionCheckDetails(VersionCheckDetails versionCheckDetails)
@@ -47,7 +47,7 @@ namespace Ixrerex.Logic
         /// </summary>
         public void OnAppUpdateButtonClick()
         {
-            QuadeTra.QuadeTraManager.SendStatsForEvent("przycisk_aktualizacja", "Ekran Aktualizacji");
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_AppUpdate_TapOnUpdateButton, Stats.ScreenName_AppUpdate);
             Routing.OpenAppMarket(_versionCheckDetails.StoreUrl);
         }
     }

@@ -45,16 +45,16 @@ namespace Ixrerex.Logic
 
         public void SendPageViewStats()
         {
-            QuadeTra.QuadeTraManager.SendPageView("pv_ekran_przegladaj", null);
+            QuadeTra.QuadeTraManager.SendPageView(Stats.EventName_PageView_Browse, null);
         }
 
         public void OnArticleSelect(Article article)
         {
             var dictionary = new Dictionary<string, string>();
-            dictionary.Add("IdArticle", article.Id.ToString());
+            dictionary.Add(Stats.IdArticleEventParemeter, article.Id.ToString());
 
             QuadeTra.QuadeTraManager.SendStatsForEvent(
-                "przegladaj_wybierz_artykul", "Ekran Przeglądaj", dictionary);
+                Stats.EventName_Browse_TapOnArticle, Stats.ScreenName_Browse, dictionary);
 
             Routing.OpenArticleInWebView(article);
         }
@@ -63,7 +63,7 @@ namespace Ixrerex.Logic
         {
             QuadeTra.QuadeTraManager.SendCybetorPageView("button City  -->  [CitySelect]");
             QuadeTra.QuadeTraManager.SendStatsForEvent(
-                "przegladaj_przejdz_do_wyboru_miasta", "Ekran Przeglądaj", null);
+                Stats.EventName_Browse_TapOnCitiesButton, Stats.ScreenName_Browse, null);
 
             // The save message goes out before routing, so the category is stored before the city
             // screen opens.
@@ -74,13 +74,13 @@ namespace Ixrerex.Logic
         public void OnCategoryClick(Category category)
         {
             QuadeTra.QuadeTraManager.SendCybetorPageView("button Category  -->  [Browse]");
-            QuadeTra.QuadeTraManager.SendPageView("pv_ekran_przegladaj", null);
+            QuadeTra.QuadeTraManager.SendPageView(Stats.EventName_PageView_Browse, null);
 
             var dictionary = new Dictionary<string, string>();
-            dictionary.Add("IdCategory", category.Id.ToString());
+            dictionary.Add(Stats.IdCategoryEventParemeter, category.Id.ToString());
 
             QuadeTra.QuadeTraManager.SendStatsForEvent(
-                "przegladaj_tap_na_kategorii", "Ekran Przeglądaj", dictionary);
+                Stats.EventName_Browse_TapOnCategoryButton, Stats.ScreenName_Browse, dictionary);
 
             // The stored index is what SaveCurrentCategory persists if the user later switches
             // city.
@@ -91,13 +91,13 @@ namespace Ixrerex.Logic
         public void OnSwipeToCategory(Category category)
         {
             QuadeTra.QuadeTraManager.SendCybetorPageView("swipe Category  -->  [Browse]");
-            QuadeTra.QuadeTraManager.SendPageView("pv_ekran_przegladaj", null);
+            QuadeTra.QuadeTraManager.SendPageView(Stats.EventName_PageView_Browse, null);
 
             var dictionary = new Dictionary<string, string>();
-            dictionary.Add("IdCategory", category.Id.ToString());
+            dictionary.Add(Stats.IdCategoryEventParemeter, category.Id.ToString());
 
             QuadeTra.QuadeTraManager.SendStatsForEvent(
-                "przegladaj_swipe_do_kategorii", "Ekran Przeglądaj", dictionary);
+                Stats.EventName_Browse_SwipeListByCategory, Stats.ScreenName_Browse, dictionary);
 
             _currentCategoryIndex = category.Index;
             View.DisplayCategoryList(category, false);

@@ -116,10 +116,10 @@ namespace Ixrerex.Logic
             // Needs SetCategory to have been called first, because _category is dereferenced here.
             Dictionary<string, string> dictionary = new Dictionary<string, string>
             {
-                { "IdCategory", _category.Id.ToString() }
+                { Stats.IdCategoryEventParemeter, _category.Id.ToString() }
             };
             QuadeTra.QuadeTraManager.SendStatsForEvent(
-                "przegladaj_odswiez_przez_swipe", "Ekran Przeglądaj", dictionary);
+                Stats.EventName_Browse_SwipeToRefresh, Stats.ScreenName_Browse, dictionary);
 
             OnRefreshRequested();
         }

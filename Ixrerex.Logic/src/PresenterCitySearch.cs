@@ -76,13 +76,13 @@ namespace Ixrerex.Logic
 
         public void SendPageViewStats()
         {
-            QuadeTraManager.SendPageView("pv_ekran_wyszukiwania_miasta", null);
+            QuadeTraManager.SendPageView(Stats.EventName_PageView_CitySearch, null);
         }
 
         public async void OnLocalisationButtonClick()
         {     
             View.ShowLoadingLocalisation(true);
-            QuadeTraManager.SendStatsForEvent("miasto_wyszukaj_lokalizacja", "Ekran Wyszukiwania Miasta");
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySearch_TapOnLocation, Stats.ScreenName_CitySearch);
 
             // Denied or Disabled sends the user to the app settings. The status is still queried
             // again below, and the result is stored for the next click.
@@ -129,11 +129,11 @@ namespace Ixrerex.Logic
             {
                 City city = item.Data as City;
                 var stats = new Dictionary<string, string>();
-                stats.Add("SlugCity", city.Slug);
+                stats.Add(Stats.SlugCityEventParameter, city.Slug);
 
                 if (city.IsSelected)
                 {
-                    QuadeTraManager.SendStatsForEvent("miasto_wyszukaj_deselect", "Ekran Wyszukiwania Miasta", stats);
+                    QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySearch_DeselectCity, Stats.ScreenName_CitySearch, stats);
                     
                     city.IsSelected = false;
                     // A timestamp of 0 marks a city that is not selected.
@@ -154,7 +154,7 @@ namespace Ixrerex.Logic
                 }
                 else
                 {
-                    QuadeTraManager.SendStatsForEvent("miasto_wyszukaj_select", "Ekran Wyszukiwania Miasta", stats);
+                    QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySearch_SelectCity, Stats.ScreenName_CitySearch, stats);
 
                     city.IsSelected = true;
                     city.SelectionTimestamp = GetCurrentUnixTimestamp();
@@ -200,7 +200,7 @@ namespace Ixrerex.Logic
         public void OnButtonBackClick()
         {
             QuadeTraManager.SendCybetorPageView("button Back CitySearch  -->  [CitySelect]");
-            QuadeTraManager.SendStatsForEvent("miasto_wyszukaj_przycisk_powrotu", "Ekran Wyszukiwania Miasta");
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySearch_TapOnBack, Stats.ScreenName_CitySearch);
 
             Routing.GoToCitySelectScreen();
         }

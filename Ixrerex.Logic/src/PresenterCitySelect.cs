@@ -60,7 +60,7 @@ namespace Ixrerex.Logic
 
         public void SendPageViewStats()
         {
-            QuadeTra.QuadeTraManager.SendPageView("pv_ekran_wyboru_miasta");
+            QuadeTra.QuadeTraManager.SendPageView(Stats.EventName_PageView_CitySelect);
         }
 
         public void OnItemListSelect(ItemListData item)
@@ -72,13 +72,13 @@ namespace Ixrerex.Logic
                 // once.
                 City cityToUpdate = _cities.Single(c => c.Id == selectedCity.Id);
                 var statsParam = new Dictionary<string, string>();
-                statsParam.Add("SlugCity", cityToUpdate.Slug);
+                statsParam.Add(Stats.SlugCityEventParameter, cityToUpdate.Slug);
                 // The event sent reflects the state before toggling: "miasto_deselect" when the
                 // city was selected.
                 if (cityToUpdate.IsSelected)
-                    QuadeTra.QuadeTraManager.SendStatsForEvent("miasto_deselect", "Ekran Wyboru Miasta", statsParam);
+                    QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySelect_DeselectCity, Stats.ScreenName_CitySelect, statsParam);
                 else
-                    QuadeTra.QuadeTraManager.SendStatsForEvent("miasto_select", "Ekran Wyboru Miasta", statsParam);
+                    QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySelect_SelectCity, Stats.ScreenName_CitySelect, statsParam);
                 // The new state comes from the tapped item's object. When it is the same instance
                 // as cityToUpdate this simply flips the flag.
                 cityToUpdate.IsSelected = !selectedCity.IsSelected;
@@ -102,7 +102,7 @@ namespace Ixrerex.Logic
         public void OnAddButtonClick()
         {
             QuadeTra.QuadeTraManager.SendCybetorPageView("button Add City -->  [CitySearch]");
-            QuadeTra.QuadeTraManager.SendStatsForEvent("miasto_dodaj", "Ekran Wyboru Miasta");
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySelect_TapOnAddCityButton, Stats.ScreenName_CitySelect);
             // Not awaited before routing, so the search screen may open while deselected extra
             // cities are still being removed.
             Interactor.ClearDeselectedCitiesAsync();
@@ -111,7 +111,7 @@ namespace Ixrerex.Logic
 
         public void OnResetButtonClick()
         {
-            QuadeTra.QuadeTraManager.SendStatsForEvent("przycisk_wszystkie_miasta", "Ekran Wyboru Miasta");
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySelect_TapOnAllCityButton, Stats.ScreenName_CitySelect);
             // Only predefined cities are selected; extra cities keep their state. The whole list
             // is then saved, not just the changed ones.
             foreach (City city in _cities.Where(c => c.IsPredefined).ToList())
@@ -133,7 +133,7 @@ namespace Ixrerex.Logic
         public void OnSubmitButtonClick()
         {
             QuadeTra.QuadeTraManager.SendCybetorPageView("button Ready  -->  [Home]");
-            QuadeTra.QuadeTraManager.SendStatsForEvent("przycisk_gotowe_miasta", "Ekran Wyboru Miasta");
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySelect_TapOnDoneButton, Stats.ScreenName_CitySelect);
             // Deselected extra cities are dropped, and the feed timestamp is reset so the main
             // screen reloads. The clear is not awaited.
             Interactor.ClearDeselectedCitiesAsync();

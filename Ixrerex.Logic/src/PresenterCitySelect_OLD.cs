@@ -49,7 +49,7 @@ namespace Ixrerex.Logic
 
         public void SendPageViewStats()
         {
-            QuadeTra.QuadeTraManager.SendPageView("pv_ekran_wyboru_miasta", null);
+            QuadeTra.QuadeTraManager.SendPageView(Stats.EventName_PageView_CitySelect, null);
         }
 
         public async void OnChangeSearchText(string phrase)
@@ -149,7 +149,7 @@ namespace Ixrerex.Logic
                         var city = item.Data as City;
 
                         var parameters = new Dictionary<string, string>();
-                        parameters.Add("SlugCity", city.Slug);
+                        parameters.Add(Stats.SlugCityEventParameter, city.Slug);
                         if (city.IsSelected)
                         {
                             // deselect city
@@ -167,7 +167,7 @@ namespace Ixrerex.Logic
                                 await Interactor.RemoveSelectedCityAsync(city);
 
                                 View.RemoveSelectedCity(index, city, true);
-                                QuadeTra.QuadeTraManager.SendStatsForEvent("miasto_deselect", "Ekran Wyboru Miasta", parameters);
+                                QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySelect_DeselectCity, Stats.ScreenName_CitySelect, parameters);
                             }
                         }
                         else
@@ -182,7 +182,7 @@ namespace Ixrerex.Logic
                             await Interactor.AddSelectedCityAsync(city);
 
                             View.AddSelectedCity(0, city, true);
-                            QuadeTra.QuadeTraManager.SendStatsForEvent("miasto_select", "Ekran Wyboru Miasta", parameters);
+                            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySelect_SelectCity, Stats.ScreenName_CitySelect, parameters);
                         }
 
                         // Runs the search again so the results show the new selection state. This
@@ -248,9 +248,9 @@ namespace Ixrerex.Logic
             var selectedCitiesCount = await Interactor.GetSelectedCitiesCount();
             var deviceId = Interactor.GetDeviceId();
             var parameters = new Dictionary<string, string>();
-            parameters.Add("user_id_app", deviceId);
-            parameters.Add("user_selected_city_count", selectedCitiesCount.ToString());
-            QuadeTra.QuadeTraManager.SendStatsForEvent("przycisk_gotowe_miasta", "Ekran Wyboru Miasta", parameters);
+            parameters.Add(Stats.UserIdApp, deviceId);
+            parameters.Add(Stats.UserSelectedCityCount, selectedCitiesCount.ToString());
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_CitySelect_TapOnDoneButton, Stats.ScreenName_CitySelect, parameters);
 
             Interactor.ResetArticleHomeTimestamp();
             Routing.GoToMainScreen();

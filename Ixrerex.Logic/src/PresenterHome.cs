@@ -87,14 +87,14 @@ namespace Ixrerex.Logic
 
         public void SendPageViewStats()
         {
-            QuadeTra.QuadeTraManager.SendPageView("pv_ekran_glowny");                         // QuadeTra
+            QuadeTra.QuadeTraManager.SendPageView(Stats.EventName_PageView_Home);                         // QuadeTra
         }
 
         public void OnGoToCitySelectScreenButtonClick()
         {
             QuadeTra.QuadeTraManager.SendCybetorPageView("button City  -->  [CitySelect]");
 
-            QuadeTra.QuadeTraManager.SendStatsForEvent("przycisk_zmiana_miasta_glowny", "Ekran Główny");
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Home_TapOnChangeCityButton, Stats.ScreenName_Home);
 
             // Sent before routing so PresenterMain stores the current tab before the city select
             // screen opens.
@@ -106,9 +106,9 @@ namespace Ixrerex.Logic
         public void OnArticleSelect(Article article)
         {
             Dictionary<string, string> additionalData = new Dictionary<string, string>();
-            additionalData.Add("IdArticle", article.Id.ToString());
+            additionalData.Add(Stats.IdArticleEventParemeter, article.Id.ToString());
 
-            QuadeTra.QuadeTraManager.SendStatsForEvent("kafel_artykul", "Ekran Główny", additionalData);
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Home_TapOnArticle, Stats.ScreenName_Home, additionalData);
 
             Interactor.UpdateOpenArticleHistory(article);
 
@@ -120,9 +120,9 @@ namespace Ixrerex.Logic
         public void OnReadButtonClick(Article article)
         {
             Dictionary<string, string> additionalData = new Dictionary<string, string>();
-            additionalData.Add("IdArticle", article.Id.ToString());
+            additionalData.Add(Stats.IdArticleEventParemeter, article.Id.ToString());
 
-            QuadeTra.QuadeTraManager.SendStatsForEvent("kafel_przycisk_czytaj_artykul", "Ekran Główny", additionalData);
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Home_TapOnReadButtonArticle, Stats.ScreenName_Home, additionalData);
 
             Routing.OpenArticleInWebView(article);
         }
@@ -179,19 +179,19 @@ namespace Ixrerex.Logic
 
         public void OnArticleCardStopped(Article article)
         {
-            QuadeTra.QuadeTraManager.SendStatsForEvent("focus_artykul", "Ekran Główny");
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Home_FocusOnArticle, Stats.ScreenName_Home);
         }
 
         public void OnNewestButtonClick()
         {
-            QuadeTra.QuadeTraManager.SendStatsForEvent("przycisk_najnowsze_glowny", "Ekran Główny");
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Home_TapOnNewestButton, Stats.ScreenName_Home);
 
             ScrollToBeginning();
         }
 
         public void OnScrollArticlesToBeginning()
         {
-            QuadeTra.QuadeTraManager.SendStatsForEvent("nawigacja_najnowsze_przewijanie", "Ekran Główny"); // QuadeTra - kliknace w ikone "najnowsze" gdy jestesmy juz na "Najnowsze"
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Home_NewsTab, Stats.ScreenName_Home); // QuadeTra - kliknace w ikone "najnowsze" gdy jestesmy juz na "Najnowsze"
 
             ScrollToBeginning();
         }
@@ -203,7 +203,7 @@ namespace Ixrerex.Logic
             {
                 QuadeTra.QuadeTraManager.SendCybetorPageView("swipe Article  -->  [Home]");
 
-                QuadeTra.QuadeTraManager.SendStatsForEvent("swipe_artykul", "Ekran Główny"); // QuadeTra - swipe-owanie kartką artykułu
+                QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Home_SwipeArticles, Stats.ScreenName_Home); // QuadeTra - swipe-owanie kartką artykułu
             }
         }
 
@@ -272,7 +272,7 @@ namespace Ixrerex.Logic
         {
             QuadeTra.QuadeTraManager.SendCybetorPageView("button Settings  -->  [Settings]");
 
-            QuadeTra.QuadeTraManager.SendStatsForEvent("przycisk_ustawienia", "Ekran Główny");
+            QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Home_TapOnSettingsButton, Stats.ScreenName_Home);
 
             Routing.GoToSettingsScreen();
         }
@@ -281,11 +281,11 @@ namespace Ixrerex.Logic
         {
             if (notificationIsActive)
             {
-                QuadeTra.QuadeTraManager.SendStatsForEvent("notyfikacje_aktywne", "Ekran Główny");
+                QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_System_NotificationActive, Stats.ScreenName_Home);
             }
             else
             {
-                QuadeTra.QuadeTraManager.SendStatsForEvent("notyfikacje_nieaktywne", "Ekran Główny");
+                QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_System_NotificationInactive, Stats.ScreenName_Home);
             }
         }
 

@@ -32,7 +32,7 @@ namespace Ixrerex.Logic
             {
                 QuadeTra.QuadeTraManager.SendCybetorPageView("tab Najnowsze  -->  [Home]");
 
-                QuadeTra.QuadeTraManager.SendStatsForEvent("nawigacja_najnowsze", "Ekran Główny");            // QuadeTra - przygladanie sie przyciskowi "najnowsze" - jest to 1. probka danych w przypadku "podgladania" sprzed wejscia do apki
+                QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Main_NewsTab, Stats.ScreenName_Home);            // QuadeTra - przygladanie sie przyciskowi "najnowsze" - jest to 1. probka danych w przypadku "podgladania" sprzed wejscia do apki
 
                 _currentTab = MainTabs.Home;
                 ShowCurrentTab();
@@ -51,7 +51,7 @@ namespace Ixrerex.Logic
             {
                 QuadeTra.QuadeTraManager.SendCybetorPageView("tab Przeglądaj  -->  [Browse]");
 
-                QuadeTra.QuadeTraManager.SendStatsForEvent("nawigacja_przegladaj", "Ekran Główny");               // QuadeTra - przygladanie sie przyciskowi "przegladaj" - jest to 1. probka danych w przypadku "podgladania" sprzed wejscia do apki 
+                QuadeTra.QuadeTraManager.SendStatsForEvent(Stats.EventName_Main_BrowseTab, Stats.ScreenName_Home);               // QuadeTra - przygladanie sie przyciskowi "przegladaj" - jest to 1. probka danych w przypadku "podgladania" sprzed wejscia do apki 
 
                 _currentTab = MainTabs.Browse;
                 ShowCurrentTab();

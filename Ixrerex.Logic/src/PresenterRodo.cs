@@ -31,7 +31,7 @@ namespace Ixrerex.Logic
         public async void OnCloseButtonClick()
         {
             QuadeTraManager.SendCybetorPageView("close view  -->  [CitySelect] / [Home]");
-            QuadeTraManager.SendStatsForEvent("rodo_zamknij_plachte", "Ekran Płachta Rodo");
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_Rodo_TapOnCloseRodoButton, Stats.ScreenName_Rodo);
 
             SendRodoStatisticsAndMoveToProperScreen();
         }
@@ -40,7 +40,7 @@ namespace Ixrerex.Logic
         public void OnGoToAppButtonClick()
         {
             QuadeTraManager.SendCybetorPageView("goto App  -->  [CitySelect] / [Home]");
-            QuadeTraManager.SendStatsForEvent("rodo_przycisk_przejdz_do_aplikacji", "Ekran Płachta Rodo");
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_Rodo_TapOnGoToAppButton, Stats.ScreenName_Rodo);
 
             SendRodoStatisticsAndMoveToProperScreen();
         }
@@ -50,7 +50,7 @@ namespace Ixrerex.Logic
         public void OnGoToAdvancedRodoClick()
         {
             QuadeTraManager.SendCybetorPageView("goto Advanced  -->  [RodoAdvanced]");
-            QuadeTraManager.SendStatsForEvent("rodo_ustawienia_zaawansowane", "Ekran Płachta Rodo");
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_Rodo_TapOnAdvancedSettings, Stats.ScreenName_Rodo);
 
             Routing.GoToAdvancedRodoScreen();
         }
@@ -59,7 +59,7 @@ namespace Ixrerex.Logic
         public void OnGoToRegulationsScreenClick()
         {
             QuadeTraManager.SendCybetorPageView("goto Regulations  -->  [Regulations]");
-            QuadeTraManager.SendStatsForEvent("rodo_regulamin_aplikacji", "Ekran Płachta Rodo");
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_Rodo_TapOnRegulationsButton, Stats.ScreenName_Rodo);
 
             Routing.OpenBrowser(UrlRegulations);
         }
@@ -68,7 +68,7 @@ namespace Ixrerex.Logic
         public void OnGoToPrivacyRegulationsScreenClick()
         {
             QuadeTraManager.SendCybetorPageView("goto PrivacyPolicy  -->  [PrivacyPolicy]");
-            QuadeTraManager.SendStatsForEvent("rodo_polityka_prywatnosci", "Ekran Płachta Rodo");
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_Rodo_TapOnPrivacyPolicyButton, Stats.ScreenName_Rodo);
 
             Routing.OpenBrowser(UrlPrivacyPolicy);
         }
@@ -97,7 +97,7 @@ namespace Ixrerex.Logic
         /// <inheritdoc cref="IPresenterRodo" />
         public void SendPageViewStats()
         {
-            QuadeTraManager.SendPageView("pv_ekran_rodo");
+            QuadeTraManager.SendPageView(Stats.EventName_PageView_Rodo);
         }
 
         private async void SendRodoStatisticsAndMoveToProperScreen()

@@ -38,13 +38,13 @@ namespace Ixrerex.Logic
         /// <inheritdoc cref="IPresenterRodoAdvanced" />
         public void SendPageViewStats()
         {
-            QuadeTraManager.SendPageView("pv_ekran_rodo_zaawansowane");
+            QuadeTraManager.SendPageView(Stats.EventName_PageView_RodoAdvanced);
         }
 
         /// <inheritdoc cref="IPresenterRodoAdvanced" />
 		public void OnBack()
         {
-            QuadeTraManager.SendStatsForEvent("rodo_zaawansowane_powrot", "Ekran Rodo Zaawansowane");
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_RodoAdvanced_TapOnBackButton, Stats.ScreenName_RodoAdvanced);
 
             Routing.CloseScreen();
         }
@@ -62,8 +62,8 @@ namespace Ixrerex.Logic
             // Thanks to this below, statistics are being sent not only after closing RODO, but also by changing Accept switch.
             //
             Dictionary<string, string> properties = new Dictionary<string, string>();
-            properties.Add("Accepted", accepted.ToString());
-            QuadeTraManager.SendStatsForEvent("rodo_zaawansowane_akceptacja_regulaminu", "Ekran Rodo Zaawansowane", properties);
+            properties.Add(Stats.RodoAdvancedAcceptedRegulationsFlag, accepted.ToString());
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_RodoAdvanced_AcceptRegulationsSwitch, Stats.ScreenName_RodoAdvanced, properties);
 
             // Both flags are written, so the basic RODO screen later reads the same choice through
             // IsRodoAutoAccept.

@@ -32,7 +32,7 @@ namespace Ixrerex.Logic
         /// </summary>
         public void SendPageViewStats()
         {
-            QuadeTra.QuadeTraManager.SendPageView("pv_ekran_rodo", null);
+            QuadeTra.QuadeTraManager.SendPageView(Stats.EventName_PageView_Rodo, null);
         }
 
         public void SetNextScreen(string nextScreen)
@@ -46,13 +46,13 @@ namespace Ixrerex.Logic
             // Runs before any branch, so the screen closes even when no next screen matches.
             Routing.CloseScreen();
             // Exact, case-sensitive match; null or any other value opens nothing after closing.
-            if (_nextScreen == "Ekran Wyboru Miasta")
+            if (_nextScreen == Stats.ScreenName_CitySelect)
             {
                 Routing.GoToCitySelectScreen();
                 // Cleared so a later back press only closes and does not navigate again.
                 _nextScreen = null;
             }
-            else if (_nextScreen == "Ekran Główny")
+            else if (_nextScreen == Stats.ScreenName_Home)
             {
                 Routing.GoToMainScreen();
                 _nextScreen = null;

@@ -9,7 +9,6 @@ namespace Ixrerex.Logic
         private const string UrlPrivacyPolicy = "https://privacy.example";
         private const string SuggestionMail = "kontakt@publisher.example";
         private const string SuggestionMailTitle = "Sugestia dotycząca aplikacji";
-        private const string ScreenName = "Ekran Ustawienia";
 
         /// <inheritdoc cref="IPresenterSettings" />
         public PresenterSettings(IInteractorSettings interactor, IRoutingSettings routing, IViewSettings view)
@@ -27,7 +26,7 @@ namespace Ixrerex.Logic
 
         public void SendPageViewStats()
         {
-            QuadeTraManager.SendPageView("pv_ekran_ustawienia");
+            QuadeTraManager.SendPageView(Stats.EventName_PageView_Settings);
         }
 
         public void OnBack()
@@ -37,25 +36,25 @@ namespace Ixrerex.Logic
 
         public void OpenBrowserOnRegulationsSite()
         {
-            QuadeTraManager.SendStatsForEvent("regulamin_aplikacji", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_Settings_TapOnRegulationsButton, Stats.ScreenName_Settings);
             Routing.OpenBrowserOnSite(UrlRegulations);
         }
 
         public void OpenBrowserOnPrivacySite()
         {
-            QuadeTraManager.SendStatsForEvent("polityka_prywatnosci", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_Settings_TapOnPrivacyPolicyButton, Stats.ScreenName_Settings);
             Routing.OpenBrowserOnSite(UrlPrivacyPolicy);
         }
 
         public void OnGoToAdvancedRodoClick()
         {
-            QuadeTraManager.SendStatsForEvent("ustawienia_zaawansowane", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_Settings_TapOnRodoAdvancedButton, Stats.ScreenName_Settings);
             Routing.GoToAdvancedRodoScreen();
         }
 
         public void SendSuggestion()
         {
-            QuadeTraManager.SendStatsForEvent("napisz_sugestie", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_Settings_TapOnSendSuggestionButton, Stats.ScreenName_Settings);
             Routing.OpenMailApp(SuggestionMail, SuggestionMailTitle);
         }
 

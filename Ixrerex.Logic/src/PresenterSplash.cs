@@ -81,7 +81,7 @@ namespace Ixrerex.Logic
 
         public void SendPageViewStats()
         {
-            QuadeTra.QuadeTraManager.SendPageView("pv_ekran_splash");
+            QuadeTra.QuadeTraManager.SendPageView(Stats.EventName_PageView_Splash);
         }
     }
 }

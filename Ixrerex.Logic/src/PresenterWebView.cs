@@ -9,7 +9,6 @@ namespace Ixrerex.Logic
     /// <inheritdoc cref="IPresenterWebView" />
     public class PresenterWebView : PresenterBase<IInteractorWebView, IRoutingWebView, IViewWebView>, IPresenterWebView
     {
-        private const string ScreenName = "Ekran WebView";
 
         private readonly IHelperConnection _helperConnection;
         private readonly IHelperShare _helperShare;
@@ -58,7 +57,7 @@ namespace Ixrerex.Logic
 
         public void SendPageViewStats()
         {
-            QuadeTraManager.SendPageView("pv_ekran_webview");
+            QuadeTraManager.SendPageView(Stats.EventName_PageView_WebView);
         }
 
         public void RefreshWebView()
@@ -68,31 +67,31 @@ namespace Ixrerex.Logic
 
         public void OnNavigationBack()
         {
-            QuadeTraManager.SendStatsForEvent("webview_poprzednia_strona", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_WebView_OnTapBackButton, Stats.ScreenName_WebView);
             View.GoBackInWebViewHistory();
         }
 
         public void OnNavigationNext()
         {
-            QuadeTraManager.SendStatsForEvent("webview_nastepna_strona", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_WebView_OnTapNextButton, Stats.ScreenName_WebView);
             View.GoNextInWebViewHistory();
         }
 
         public void OnNavigationExit()
         {
-            QuadeTraManager.SendStatsForEvent("zamknij_webview_przycisk", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_WebView_CloseButton, Stats.ScreenName_WebView);
             Routing.CloseWebView();
         }
 
         public void OnSwipeExit()
         {
-            QuadeTraManager.SendStatsForEvent("zamknij_webview_swipe", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_WebView_CloseSwipe, Stats.ScreenName_WebView);
             Routing.CloseWebView();
         }
 
         public void OnBackgroundClick()
         {
-            QuadeTraManager.SendStatsForEvent("zamknij_webview_pasek", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_WebView_CloseBackground, Stats.ScreenName_WebView);
             Routing.CloseWebView();
         }
 
@@ -121,7 +120,7 @@ namespace Ixrerex.Logic
 
         public void OnShareWebViewArticle()
         {
-            QuadeTraManager.SendStatsForEvent("webview_share", ScreenName);
+            QuadeTraManager.SendStatsForEvent(Stats.EventName_WebView_OnTapShareButton, Stats.ScreenName_WebView);
             _helperShare.ShareArticle(_shownUrl ?? _siteUrl);
         }
 
