@@ -369,19 +369,19 @@ namespace Ixrerex.Logic
             {
                 new SectionListData()
                 {
-                    Header = "Miejscowości",
+                    Header = Constants.CitySearchCityHeaderTitle,
                     Footer = "",
                     Items = new List<ItemListData>()
                 },
                 new SectionListData()
                 {
-                    Header = "Gminy",
+                    Header = Constants.CitySearchCommuneHeaderTitle,
                     Footer = "",
                     Items = new List<ItemListData>()
                 },
                 new SectionListData()
                 {
-                    Header = "Powiaty",
+                    Header = Constants.CitySearchCountyHeaderTitle,
                     Footer = "",
                     Items = new List<ItemListData>()
                 }
@@ -462,17 +462,17 @@ namespace Ixrerex.Logic
             List<ItemListData> items = new List<ItemListData>();
             if(cityItems.Count > 0)
             {
-                items.Add(new ItemListData() { Type = ItemListDataType.Header, Data = "Miejscowości" });
+                items.Add(new ItemListData() { Type = ItemListDataType.Header, Data = Constants.CitySearchCityHeaderTitle });
                 items.AddRange(cityItems);
             }
             if(communeItems.Count > 0)
             {
-                items.Add(new ItemListData() { Type = ItemListDataType.Header, Data = "Gminy" });
+                items.Add(new ItemListData() { Type = ItemListDataType.Header, Data = Constants.CitySearchCommuneHeaderTitle });
                 items.AddRange(communeItems);
             }
             if(countyItems.Count > 0)
             {
-                items.Add(new ItemListData() { Type = ItemListDataType.Header, Data = "Powiaty" });
+                items.Add(new ItemListData() { Type = ItemListDataType.Header, Data = Constants.CitySearchCountyHeaderTitle });
                 items.AddRange(countyItems);
             }
 

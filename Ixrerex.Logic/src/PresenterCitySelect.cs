@@ -157,14 +157,14 @@ namespace Ixrerex.Logic
             {
                 new SectionListData()
                 {
-                    Header = "Dodatkowo obserwujesz",
+                    Header = Constants.CitySelectAdditionalHeaderTitle,
                     Footer = string.Empty,
                     Items = new List<ItemListData>()
                 },
                 new SectionListData()
                 {
                     Header = "Gazeta Regionalna",
-                    Footer = "Zaznacz wszystkie dla serwisu",
+                    Footer = Constants.CitySelectPredefinedFooterTitle,
                     Items = new List<ItemListData>()
                 },
             };
@@ -214,7 +214,7 @@ namespace Ixrerex.Logic
                 items.Add(new ItemListData()
                 {
                     Type = useBigHeader ? ItemListDataType.HeaderWithInfo : ItemListDataType.Header,
-                    Data = "Dodatkowo obserwujesz"
+                    Data = Constants.CitySelectAdditionalHeaderTitle
                 });
                 items.AddRange(aditional);
                 useBigHeader = false;
@@ -233,7 +233,7 @@ namespace Ixrerex.Logic
                     items.Add(new ItemListData()
                     {
                         Type = ItemListDataType.Footer,
-                        Data = "Zaznacz wszystkie dla serwisu"
+                        Data = Constants.CitySelectPredefinedFooterTitle
                     });
 
             }
