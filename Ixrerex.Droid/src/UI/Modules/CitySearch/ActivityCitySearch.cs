@@ -305,7 +305,7 @@ namespace Ixrerex.Droid.UI.Modules.CitySearch
 
         public void ShowLocalisationErrorMessage()
         {
-            Toast.MakeText(this, "Wystąpił problem z pobraniem Twojej lokalizacji.", ToastLength.Short).Show();
+            Toast.MakeText(this, Logic.Constants.LocalisationErrorMessage, ToastLength.Short).Show();
         }
 
         public void ShowLocalisationStatus(bool status)
