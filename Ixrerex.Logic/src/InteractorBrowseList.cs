@@ -126,16 +126,16 @@ namespace Ixrerex.Logic {
 		/// total.
 		/// </summary>
 		public async Task<DataSource.DataResponse<DataSource.Article>> GetArticlesDataAsync(string terc, string simc, Category category, long timestamp, int page) {
-			var p = new ArticleBrowseRequestParamsBundle(terc, simc, category.Name, timestamp, page);
+			var parameters = new ArticleBrowseRequestParamsBundle(terc, simc, category.Name, timestamp, page);
 
-			var result = await _remoteArticleRepository.QueryAsync(_remoteArticleSpecification, p);
+			var result = await _remoteArticleRepository.QueryAsync(_remoteArticleSpecification, parameters);
 
 			// A response with null Data is returned unchanged, with no history lookups.
 			if (result.Data != null) {
 				// find if article is present in OpenArticleHistory table and if so, mark it to be opened
 				foreach (var article in result.Data) {
-					var by = new OpenArticleHistoryContainsBundle(article.Id);
-					var dataResponse = await _openArticleHistoryRepository.QueryAsync(_openArticleHistorySpecification, by);
+					var historyParameters = new OpenArticleHistoryContainsBundle(article.Id);
+					var dataResponse = await _openArticleHistoryRepository.QueryAsync(_openArticleHistorySpecification, historyParameters);
 
 					// Any status other than Success leaves the flag as it came from the remote
 					// source. The flag is never set back to false here.

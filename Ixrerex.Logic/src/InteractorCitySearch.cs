@@ -71,14 +71,14 @@ namespace Ixrerex.Logic {
 		public async Task<DataSource.DataResponse<DataSource.City>> GetCityDataAsync(
 			 string phrase
 		) {
-			IBundle p = new CityRequestParamsBundle(
+			IBundle parameters = new CityRequestParamsBundle(
 				phrase,
 				_cityTypes
 			);
 
 			// The phrase goes through as given. Empty or null phrases are left for the repository
 			// to handle.
-			return await _cityRepository.QueryAsync(_citySpecification, p);
+			return await _cityRepository.QueryAsync(_citySpecification, parameters);
 		}
 		
 		public async Task<DataSource.DataResponse<DataSource.City>> GetSelectedCityDataAsync() {
@@ -91,16 +91,16 @@ namespace Ixrerex.Logic {
 		/// passes it on.
 		/// </summary>
 		public async Task AddCityAsync(City city) {
-			IList<City> tmpList4RepositoryCall = new List<City>() { city };
-			await _cityRepository.AddAsync(tmpList4RepositoryCall);
+			IList<City> cities = new List<City>() { city };
+			await _cityRepository.AddAsync(cities);
 		}
 		public async Task RemoveCityAsync(City city) {
-			IList<City> tmpList4RepositoryCall = new List<City>() { city };
-			await _cityRepository.RemoveAsync(tmpList4RepositoryCall);
+			IList<City> cities = new List<City>() { city };
+			await _cityRepository.RemoveAsync(cities);
 		}
 		public async Task UpdateCityAsync(City city) {
-			IList<City> tmpList4RepositoryCall = new List<City>() { city };
-			await _cityRepository.UpdateAsync(tmpList4RepositoryCall);
+			IList<City> cities = new List<City>() { city };
+			await _cityRepository.UpdateAsync(cities);
 		}
 	}
 }

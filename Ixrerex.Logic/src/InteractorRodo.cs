@@ -80,8 +80,8 @@ namespace Ixrerex.Logic
         {
             // The query result is only checked for a selected city that is not predefined, so a
             // selected predefined city still counts as "none" for routing.
-            var dataBundle = await _cityRepository.QueryAsync(_citySpecification);
-            return dataBundle.Data.IsAnyCityNonPredefinedSelected();
+            var response = await _cityRepository.QueryAsync(_citySpecification);
+            return response.Data.IsAnyCityNonPredefinedSelected();
         }
 
         /// <inheritdoc cref="IInteractorRodo" />

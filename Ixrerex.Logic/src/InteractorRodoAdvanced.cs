@@ -77,10 +77,10 @@ namespace Ixrerex.Logic
         /// <inheritdoc cref="IInteractorRodoAdvanced" />
         public async Task<bool> IsAnyCitySelected()
         {
-            var dataBundle = await _cityRepository.QueryAsync(_citySpecification);
+            var response = await _cityRepository.QueryAsync(_citySpecification);
             // Unlike the basic RODO interactor, this checks for any selected city, predefined
             // cities included.
-            return dataBundle.Data.IsAnyCitySelected();
+            return response.Data.IsAnyCitySelected();
         }
 
         /// <inheritdoc cref="IInteractorRodoAdvanced" />

@@ -122,12 +122,12 @@ namespace Ixrerex.Logic
                         return;
                     }
 
-                    string diallingCode = await _helperLocalisation.GetCurrentLocalityNameAsync();
+                    string localityName = await _helperLocalisation.GetCurrentLocalityNameAsync();
 
                     // A null or empty locality leaves the current search phrase unchanged.
-                    if (!string.IsNullOrEmpty(diallingCode))
+                    if (!string.IsNullOrEmpty(localityName))
                     {
-                        View.SetSearchPhrase(diallingCode);
+                        View.SetSearchPhrase(localityName);
                     }
                     
                     View.ShowLoadingLocalisation(false);

@@ -141,14 +141,14 @@ namespace Ixrerex.Logic
             {
                 // The stored instance is the one updated and re-rendered, not the argument passed
                 // in.
-                Article article_ = _data[articleIndex];
+                Article storedArticle = _data[articleIndex];
 
-                if (!article_.IsMarkedAsDisplayed)
+                if (!storedArticle.IsMarkedAsDisplayed)
                 {
                     // The flag is set before the await, so a repeat call during the save sees it
                     // set and does nothing.
-                    article_.IsMarkedAsDisplayed = true;
-                    await Interactor.UpdateArticleAsync(article_);
+                    storedArticle.IsMarkedAsDisplayed = true;
+                    await Interactor.UpdateArticleAsync(storedArticle);
 
                     // reloadCollection is false, so only the counts and help title refresh, not
                     // the whole list.
@@ -163,14 +163,14 @@ namespace Ixrerex.Logic
 
             if (articleIndex >= 0)
             {
-                Article article_ = _data[articleIndex];
+                Article storedArticle = _data[articleIndex];
 
-                if (!article_.IsMarkedAsReaded)
+                if (!storedArticle.IsMarkedAsReaded)
                 {
                     // Same pattern as the displayed flag: the flag is set first, then saved, then
                     // counts refresh without a reload.
-                    article_.IsMarkedAsReaded = true;
-                    await Interactor.UpdateArticleAsync(article_);
+                    storedArticle.IsMarkedAsReaded = true;
+                    await Interactor.UpdateArticleAsync(storedArticle);
 
                     ShowArticleView(_data, false);
                 }
