@@ -28,7 +28,7 @@ namespace Ixrerex.Logic
                 ErrorParams errorParams = new ErrorParams();
                 errorParams.AddErrorParams("Date_Extension", "CreateDateAgo");
                 errorParams.AddErrorParams("Item_Type", itemType);
-                errorParams.AddErrorParams("Item_Id", itemId.ToString());
+                errorParams.AddErrorParams("Item_Id", itemId);
                 errorParams.AddErrorParams("Timestamp", timestamp.ToString());
                 errorParams.AddErrorParams("DateTimeNow", dateTimeNow.ToString());
                 HelperErrorSender.SendError(errorParams, ex);

@@ -62,8 +62,7 @@ namespace Ixrerex.Logic
         #region IInteractorCitySelect implementation
         public async Task<DataResponse<City>> GetCityDataAsync()
         {
-            var response = await _cityRepositoryLocal.QueryAsync(_citySpecificationLocal);
-            return response;
+            return await _cityRepositoryLocal.QueryAsync(_citySpecificationLocal);
         }
 
         public async Task UpdateCityAsync(IList<City> cities)
