@@ -15,7 +15,7 @@ namespace Ixrerex.Logic
         private const int THROTTLE_TIME = 500;
 
         private IHelperLocalisation _helperLocalisation;
-        private IHelperPermission _helperPerrmision;
+        private IHelperPermission _helperPermission;
 
         private int _counter;
         private string _phrase;
@@ -34,7 +34,7 @@ namespace Ixrerex.Logic
             : base(interactor, routing, view)
         {
             _helperLocalisation = helperLocalisation ?? new HelperLocalisation();
-            _helperPerrmision = helperPermission ?? new HelperPermission();
+            _helperPermission = helperPermission ?? new HelperPermission();
 
             _subjectOnChangeSearchText = new BehaviorSubject<string>(string.Empty);
             _throttleScheduler = Scheduler.Default;
@@ -57,7 +57,7 @@ namespace Ixrerex.Logic
             }
             View.SetCounter(_counter);
 
-            _permissionStatus = await _helperPerrmision.CheckPermissionStatusAsync(Permission.Location);
+            _permissionStatus = await _helperPermission.CheckPermissionStatusAsync(Permission.Location);
             View.ShowLocalisationStatus(_permissionStatus == PermissionStatus.Granted);
             
             ShowEmptyListView();
@@ -207,7 +207,7 @@ namespace Ixrerex.Logic
 
         public async void UpdatePermission()
         {
-            _permissionStatus = await _helperPerrmision.CheckPermissionStatusAsync(Permission.Location);
+            _permissionStatus = await _helperPermission.CheckPermissionStatusAsync(Permission.Location);
             View.ShowLocalisationStatus(_permissionStatus == PermissionStatus.Granted);
         }
 
