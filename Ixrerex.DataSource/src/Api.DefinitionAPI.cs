@@ -21,14 +21,14 @@ namespace Ixrerex.DataSource
         /// <summary>
         /// A caller that omits ignore_source_id still sends the default value on every request.
         /// </summary>
-        public Task<ApiResult<Article>> GetArticlesDataAsync([AliasAs("terc")] string terc, [AliasAs("simc")] string simc, [AliasAs("timestamp")] string timestamp, [AliasAs("page")] int page, [AliasAs("ignore_source_id")] string ignoreSourceId = "1355") =>
+        public Task<ApiResult<Article>> GetArticlesDataAsync([AliasAs("terc")] string terc, [AliasAs("simc")] string simc, [AliasAs("timestamp")] string timestamp, [AliasAs("page")] int page, [AliasAs("ignore_source_id")] string ignoreSourceId = Constants.IgnoreSourceId) =>
             _apiMobileArticle.GetArticlesDataAsync(terc, simc, timestamp, page, ignoreSourceId);
 
         /// <summary>
         /// Unlike the other overload, this one takes a category, a numeric timestamp and a limit
         /// that defaults to ArticleBrowsePageSize, which is 20.
         /// </summary>
-        public Task<ApiResult<Article>> GetArticlesDataAsync([AliasAs("terc")] string terc, [AliasAs("simc")] string simc, [AliasAs("category")] string category, [AliasAs("timestamp")] long timestamp, [AliasAs("page")] int page, [AliasAs("limit")] int limit = ArticleBrowsePageSize, [AliasAs("ignore_source_id")] string ignoreSourceId = "1355") =>
+        public Task<ApiResult<Article>> GetArticlesDataAsync([AliasAs("terc")] string terc, [AliasAs("simc")] string simc, [AliasAs("category")] string category, [AliasAs("timestamp")] long timestamp, [AliasAs("page")] int page, [AliasAs("limit")] int limit = ArticleBrowsePageSize, [AliasAs("ignore_source_id")] string ignoreSourceId = Constants.IgnoreSourceId) =>
             _apiMobileArticle.GetArticlesDataAsync(terc, simc, category, timestamp, page, limit, ignoreSourceId);
     }
 

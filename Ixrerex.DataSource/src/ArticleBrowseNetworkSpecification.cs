@@ -34,8 +34,8 @@ namespace Ixrerex.DataSource
                             _articleBrowseRequestParams.Category,
                             _articleBrowseRequestParams.Timestamp,
                             _articleBrowseRequestParams.Page,
-                            20,
-                            "1355"),
+                            Api.ArticleBrowsePageSize,
+                            Constants.IgnoreSourceId),
                         3,
                         100);
 

@@ -32,7 +32,7 @@ namespace Ixrerex.DataSource
                 try
                 {
                     // Each page call is tried up to 3 times with 100 as the retry delay argument.
-                    ApiResult<Article> apiResult = await HelperApiRetry<Article>.RetryOnExceptionAsync(() => api.GetArticlesDataAsync(_articleHomeRequestParams.Terc, _articleHomeRequestParams.Simc, _articleHomeRequestParams.RequestTimestamp, page, "1355"), 3, 100);
+                    ApiResult<Article> apiResult = await HelperApiRetry<Article>.RetryOnExceptionAsync(() => api.GetArticlesDataAsync(_articleHomeRequestParams.Terc, _articleHomeRequestParams.Simc, _articleHomeRequestParams.RequestTimestamp, page, Constants.IgnoreSourceId), 3, 100);
                     if (apiResult != null && apiResult.Data != null)
                     {
                         dataResponse.Data = apiResult.Data;
@@ -48,7 +48,7 @@ namespace Ixrerex.DataSource
                             {
                                 page = pageNumber;
 
-                                ApiResult<Article> r = await HelperApiRetry<Article>.RetryOnExceptionAsync(() => api.GetArticlesDataAsync(_articleHomeRequestParams.Terc, _articleHomeRequestParams.Simc, _articleHomeRequestParams.RequestTimestamp, page, "1355"), 3, 100);
+                                ApiResult<Article> r = await HelperApiRetry<Article>.RetryOnExceptionAsync(() => api.GetArticlesDataAsync(_articleHomeRequestParams.Terc, _articleHomeRequestParams.Simc, _articleHomeRequestParams.RequestTimestamp, page, Constants.IgnoreSourceId), 3, 100);
                                 // A page that comes back empty is skipped, so the result may be
                                 // partial while the status stays at its default.
                                 if (r?.Data != null)

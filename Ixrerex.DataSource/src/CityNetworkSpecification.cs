@@ -28,7 +28,7 @@ namespace Ixrerex.DataSource
                 try
                 {
                     // Up to 3 attempts with 100 as the retry delay argument.
-                    ApiResult<City> apiResult = await HelperApiRetry<City>.RetryOnExceptionAsync(() => api.GetCityDataAsync(_cityRequestParamsBundle.Phrase, _cityRequestParamsBundle.CityTypes, 40), 3, 100);
+                    ApiResult<City> apiResult = await HelperApiRetry<City>.RetryOnExceptionAsync(() => api.GetCityDataAsync(_cityRequestParamsBundle.Phrase, _cityRequestParamsBundle.CityTypes, Api.CityPageSize), 3, 100);
                     if (apiResult != null && apiResult.Data != null)
                     {
                         dataResponse.Data = apiResult.Data;

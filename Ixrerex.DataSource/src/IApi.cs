@@ -17,7 +17,7 @@ namespace Ixrerex.DataSource
         /// 40.
         /// </summary>
         [Get("/locations?phrase={phrase}&_limit={limit}")]
-        Task<ApiResult<City>> GetCityDataAsync(string phrase, [Query(CollectionFormat.Multi)][AliasAs("type:in[]")] string[] cityTypes, [AliasAs("limit")] int limit = 40);
+        Task<ApiResult<City>> GetCityDataAsync(string phrase, [Query(CollectionFormat.Multi)][AliasAs("type:in[]")] string[] cityTypes, [AliasAs("limit")] int limit = Api.CityPageSize);
 
         /// <summary>
         /// Category is fixed to Wiadomości in the path and the timestamp is sent as a string.
@@ -29,7 +29,7 @@ namespace Ixrerex.DataSource
         /// Returns only articles older than the given timestamp, 20 per page by default.
         /// </summary>
         [Get("/articles?terc={terc}&simc={simc}&category={category}&_page={page}&_timestamp:lt={timestamp}&_limit={limit}&ignore_source_id={ignore_source_id}")]
-        Task<ApiResult<Article>> GetArticlesDataAsync(string terc, string simc, string category, long timestamp, int page, int limit = 20, [AliasAs("ignore_source_id")] string ignoreSourceId = Constants.IgnoreSourceId);
+        Task<ApiResult<Article>> GetArticlesDataAsync(string terc, string simc, string category, long timestamp, int page, int limit = Api.ArticleBrowsePageSize, [AliasAs("ignore_source_id")] string ignoreSourceId = Constants.IgnoreSourceId);
 
         /// <summary>
         /// Posts to /rodo.js on the consent host; identifier has no route placeholder, so it goes as a query parameter.
