@@ -48,12 +48,12 @@ namespace Ixrerex.DataSource
                             {
                                 page = pageNumber;
 
-                                ApiResult<Article> r = await HelperApiRetry<Article>.RetryOnExceptionAsync(() => api.GetArticlesDataAsync(_articleHomeRequestParams.Terc, _articleHomeRequestParams.Simc, _articleHomeRequestParams.RequestTimestamp, page, Constants.IgnoreSourceId), 3, 100);
+                                ApiResult<Article> pageResult = await HelperApiRetry<Article>.RetryOnExceptionAsync(() => api.GetArticlesDataAsync(_articleHomeRequestParams.Terc, _articleHomeRequestParams.Simc, _articleHomeRequestParams.RequestTimestamp, page, Constants.IgnoreSourceId), 3, 100);
                                 // A page that comes back empty is skipped, so the result may be
                                 // partial while the status stays at its default.
-                                if (r?.Data != null)
+                                if (pageResult?.Data != null)
                                 {
-                                    articles.AddRange(r?.Data);
+                                    articles.AddRange(pageResult?.Data);
                                 }
                             }
                         }
