@@ -51,8 +51,7 @@ namespace Ixrerex.Droid
         {
             var router = new RoutingWebView(this);
             var interactor = new InteractorWebView(null);
-            var presenter = new PresenterWebView(interactor, router, this, null, null);
-            return presenter;
+            return new PresenterWebView(interactor, router, this, null, null);
         }
 
         /// <summary>
