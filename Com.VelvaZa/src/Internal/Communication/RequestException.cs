@@ -78,7 +78,7 @@ namespace Com.VelvaZa.Internal.Communication {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_detailMessage);
 				// A null throwable is passed as a null Java reference.
-				__args [1] = new JniArgumentValue (throwable == null ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [1] = new JniArgumentValue (throwable == null ? IntPtr.Zero : throwable.Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance (@"(Ljava/lang/String;Ljava/lang/Throwable;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (@"(Ljava/lang/String;Ljava/lang/Throwable;)V", this, __args);
@@ -95,7 +95,7 @@ namespace Com.VelvaZa.Internal.Communication {
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (throwable == null ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [0] = new JniArgumentValue (throwable == null ? IntPtr.Zero : throwable.Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance (@"(Ljava/lang/Throwable;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (@"(Ljava/lang/Throwable;)V", this, __args);
