@@ -23,7 +23,7 @@ namespace Ixrerex.Droid
         const string CategoryBundle = "CATEGORY_BUNDLE";
         const string NoDataDescriptionText = "Brak wiadomości z tej kategorii.\nPrzeglądaj inne kategorie 🙏";
         /// <summary>
-        /// Not used in the code shown.
+        /// Nothing reads this or the next constant.
         /// </summary>
         const int MaxIndexToSmoothScroll = 20;
         const int CellIndexToSmoothScroll = 4;
